@@ -97,7 +97,8 @@ namespace App
             return node;
         }
 
-        private bool IsRecycleBinNode(TreeNode node)
+        /// <summary>Refuses, with a message, a new note in the recycle bin.</summary>
+        private bool RefuseInRecycleBin(TreeNode node)
         {
             if (node != null && (node.Name == StringDecoder.DecodeString("囝搴磘") || (node.Tag != null && node.Tag.ToString() == StringDecoder.DecodeString("囝搴磘"))))
             {
@@ -107,9 +108,9 @@ namespace App
             return false;
         }
 
+        /// <summary>Selects the new note and starts editing its name.</summary>
         private void EditNewNode(TreeNode node)
         {
-            folderTree.EndUpdate();
             folderTree.LabelEdit = true;
             folderTree.SelectedNode = node;
             folderTree.Select();
@@ -125,8 +126,7 @@ namespace App
         /// <summary>新增子项目: under the selected note, or a root note where none is selected.</summary>
         private void HandleAddNode(object sender, EventArgs e)
         {
-            if (IsRecycleBinNode(folderTree.SelectedNode)) return;
-            folderTree.BeginUpdate();
+            if (RefuseInRecycleBin(folderTree.SelectedNode)) return;
             TreeNode node = AddNewNode(folderTree.SelectedNode);
             if (!node.IsVisible && node.Parent != null)
             {
@@ -138,8 +138,7 @@ namespace App
         /// <summary>新增同级项目: beside the selected note.</summary>
         private void AddNodeClick(object sender, EventArgs e)
         {
-            if (IsRecycleBinNode(folderTree.SelectedNode)) return;
-            folderTree.BeginUpdate();
+            if (RefuseInRecycleBin(folderTree.SelectedNode)) return;
             EditNewNode(AddNewNode(folderTree.SelectedNode == null ? null : folderTree.SelectedNode.Parent));
         }
 

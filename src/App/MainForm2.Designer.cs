@@ -162,6 +162,42 @@ namespace App
             this.balloonTip = new System.Windows.Forms.ToolTip(this.components);
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.helpLookup = new System.Windows.Forms.HelpProvider();
+            this.tabToolStrip.SuspendLayout();
+            this.detailSplitter.Panel1.SuspendLayout();
+            this.detailSplitter.Panel2.SuspendLayout();
+            this.detailSplitter.SuspendLayout();
+            this.innerSplitter.Panel1.SuspendLayout();
+            this.innerSplitter.Panel2.SuspendLayout();
+            this.innerSplitter.SuspendLayout();
+            this.mainSplitter.Panel1.SuspendLayout();
+            this.mainSplitter.Panel2.SuspendLayout();
+            this.mainSplitter.SuspendLayout();
+            this.noteToolStrip.SuspendLayout();
+            this.nodeContextMenu.SuspendLayout();
+            this.listContextMenu.SuspendLayout();
+            this.contextMenu.SuspendLayout();
+            this.treeContextMenu.SuspendLayout();
+            this.historyToolStrip.SuspendLayout();
+            this.listPanel.SuspendLayout();
+            this.mainToolStrip.SuspendLayout();
+            this.contentTabs.SuspendLayout();
+            this.detailsTab.SuspendLayout();
+            this.countTab.SuspendLayout();
+            this.editorSplitter.Panel1.SuspendLayout();
+            this.editorSplitter.Panel2.SuspendLayout();
+            this.editorSplitter.SuspendLayout();
+            this.editorPanel2.SuspendLayout();
+            this.browserToolStrip.SuspendLayout();
+            this.tabContextMenu.SuspendLayout();
+            this.browserPanel.SuspendLayout();
+            this.syncToolStrip.SuspendLayout();
+            this.editorPanel.SuspendLayout();
+            this.mainSplitter2.Panel1.SuspendLayout();
+            this.mainSplitter2.Panel2.SuspendLayout();
+            this.mainSplitter2.SuspendLayout();
+            this.statusToolStrip.SuspendLayout();
+            this.secondaryContextMenu.SuspendLayout();
+            this.previewPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabToolStrip
@@ -231,7 +267,7 @@ namespace App
             this.detailSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.detailSplitter.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.detailSplitter.Size = new System.Drawing.Size(800, 535);
-            this.detailSplitter.SplitterDistance = 200;
+            this.detailSplitter.SplitterDistance = 260;
             this.detailSplitter.Panel1.Controls.Add(this.innerSplitter);
             this.detailSplitter.Panel2.Controls.Add(this.mainSplitter);
             this.detailSplitter.Name = "detailSplitter";
@@ -241,7 +277,7 @@ namespace App
             // 
             this.innerSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.innerSplitter.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.innerSplitter.Size = new System.Drawing.Size(200, 535);
+            this.innerSplitter.Size = new System.Drawing.Size(260, 535);
             this.innerSplitter.SplitterDistance = 380;
             this.innerSplitter.Panel2Collapsed = true;
             this.innerSplitter.Panel1.Controls.Add(this.folderTree);
@@ -254,7 +290,7 @@ namespace App
             // 
             this.mainSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainSplitter.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.mainSplitter.Size = new System.Drawing.Size(596, 535);
+            this.mainSplitter.Size = new System.Drawing.Size(536, 535);
             this.mainSplitter.SplitterDistance = 360;
             this.mainSplitter.Panel1.Controls.Add(this.contentTabs);
             this.mainSplitter.Panel2.Controls.Add(this.listPanel);
@@ -590,6 +626,7 @@ namespace App
             // contentTabs
             // 
             this.contentTabs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.contentTabs.Size = new System.Drawing.Size(536, 360);
             this.contentTabs.Controls.Add(this.detailsTab);
             this.contentTabs.Controls.Add(this.countTab);
             this.contentTabs.Name = "contentTabs";
@@ -611,8 +648,8 @@ namespace App
             // 
             this.editorSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.editorSplitter.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.editorSplitter.Size = new System.Drawing.Size(600, 400);
-            this.editorSplitter.SplitterDistance = 300;
+            this.editorSplitter.Size = new System.Drawing.Size(528, 334);
+            this.editorSplitter.SplitterDistance = 240;
             this.editorSplitter.Panel1.Controls.Add(this.editorPanel2);
             this.editorSplitter.Panel1.Controls.Add(this.browserPanel);
             this.editorSplitter.Panel2.Controls.Add(this.editorPanel);
@@ -991,42 +1028,36 @@ namespace App
             // zoomInButton
             // 
             this.zoomInButton.Text = "Open";
-            this.zoomInButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.zoomInButton.Name = "zoomInButton";
             this.zoomInButton.Click += new System.EventHandler(this.OnOpenClick);
             // 
             // zoomOutButton
             // 
             this.zoomOutButton.Text = "Import";
-            this.zoomOutButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.zoomOutButton.Name = "zoomOutButton";
             this.zoomOutButton.Click += new System.EventHandler(this.OnImportClick);
             // 
             // fitButton
             // 
             this.fitButton.Text = "Delete";
-            this.fitButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.fitButton.Name = "fitButton";
             this.fitButton.Click += new System.EventHandler(this.OnDeleteFilesClick);
             // 
             // helpButton
             // 
             this.helpButton.Text = "Export";
-            this.helpButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.helpButton.Name = "helpButton";
             this.helpButton.Click += new System.EventHandler(this.OnExportClick);
             // 
             // aboutButton
             // 
             this.aboutButton.Text = "Note";
-            this.aboutButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.aboutButton.Name = "aboutButton";
             this.aboutButton.Click += new System.EventHandler(this.OnRenameClick);
             // 
             // pageRefreshButton
             // 
             this.pageRefreshButton.Text = "Open";
-            this.pageRefreshButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.pageRefreshButton.Name = "pageRefreshButton";
             this.pageRefreshButton.Click += new System.EventHandler(this.OnOpenItemClick);
             // 
@@ -1094,14 +1125,14 @@ namespace App
             // 
             // profileLoginMenu
             // 
-            this.profileLoginMenu.Text = "Preview";
+            this.profileLoginMenu.Text = "Open";
             this.profileLoginMenu.Checked = true;
             this.profileLoginMenu.Name = "profileLoginMenu";
             this.profileLoginMenu.Click += new System.EventHandler(this.SelectSmallIcons);
             // 
             // largeIconsItem
             // 
-            this.largeIconsItem.Text = "Open";
+            this.largeIconsItem.Text = "Preview";
             this.largeIconsItem.Name = "largeIconsItem";
             this.largeIconsItem.Click += new System.EventHandler(this.SelectLargeIcons);
             // 
@@ -1306,6 +1337,49 @@ namespace App
             this.Activated += new System.EventHandler(this.OnFormActivated);
             this.Resize += new System.EventHandler(this.OnFormResized);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmFormClosing);
+            this.tabToolStrip.ResumeLayout(false);
+            this.tabToolStrip.PerformLayout();
+            this.detailSplitter.Panel1.ResumeLayout(false);
+            this.detailSplitter.Panel2.ResumeLayout(false);
+            this.detailSplitter.ResumeLayout(false);
+            this.innerSplitter.Panel1.ResumeLayout(false);
+            this.innerSplitter.Panel2.ResumeLayout(false);
+            this.innerSplitter.ResumeLayout(false);
+            this.mainSplitter.Panel1.ResumeLayout(false);
+            this.mainSplitter.Panel2.ResumeLayout(false);
+            this.mainSplitter.ResumeLayout(false);
+            this.noteToolStrip.ResumeLayout(false);
+            this.noteToolStrip.PerformLayout();
+            this.nodeContextMenu.ResumeLayout(false);
+            this.listContextMenu.ResumeLayout(false);
+            this.contextMenu.ResumeLayout(false);
+            this.treeContextMenu.ResumeLayout(false);
+            this.historyToolStrip.ResumeLayout(false);
+            this.historyToolStrip.PerformLayout();
+            this.listPanel.ResumeLayout(false);
+            this.mainToolStrip.ResumeLayout(false);
+            this.mainToolStrip.PerformLayout();
+            this.contentTabs.ResumeLayout(false);
+            this.detailsTab.ResumeLayout(false);
+            this.countTab.ResumeLayout(false);
+            this.editorSplitter.Panel1.ResumeLayout(false);
+            this.editorSplitter.Panel2.ResumeLayout(false);
+            this.editorSplitter.ResumeLayout(false);
+            this.editorPanel2.ResumeLayout(false);
+            this.browserToolStrip.ResumeLayout(false);
+            this.browserToolStrip.PerformLayout();
+            this.tabContextMenu.ResumeLayout(false);
+            this.browserPanel.ResumeLayout(false);
+            this.syncToolStrip.ResumeLayout(false);
+            this.syncToolStrip.PerformLayout();
+            this.editorPanel.ResumeLayout(false);
+            this.mainSplitter2.Panel1.ResumeLayout(false);
+            this.mainSplitter2.Panel2.ResumeLayout(false);
+            this.mainSplitter2.ResumeLayout(false);
+            this.statusToolStrip.ResumeLayout(false);
+            this.statusToolStrip.PerformLayout();
+            this.secondaryContextMenu.ResumeLayout(false);
+            this.previewPanel.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
