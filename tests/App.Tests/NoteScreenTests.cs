@@ -71,6 +71,20 @@ public class NoteScreenTests
     }
 
     [Fact]
+    public void RenameWithNoNoteSelectedShowsTheHint()
+    {
+        using (MainForm3 main = TestProgram.Open())
+        {
+            main.Show();
+            MainForm2 screen = TestProgram.Screen(main);
+            TestProgram.Get<TreeView>(screen, "folderTree").SelectedNode = null;
+            TestProgram.Click(screen, "trayExitMenu");
+            Assert.Equal(ToolTipIcon.Error, TestProgram.Get<ToolTip>(screen, "balloonTip").ToolTipIcon);
+            Assert.Empty(TestProgram.Errors);
+        }
+    }
+
+    [Fact]
     public void ExpandAndCollapseAllPassOverLockedNotesAndTheNoteAfterThem()
     {
         using (MainForm3 main = TestProgram.Open(
