@@ -74,7 +74,7 @@ namespace App
         /// <param name="e"></param>
         private void RefreshNoteTree(object sender, EventArgs e)
         {
-            TreeNode node = new TreeNode();
+            TreeNode node = null;
             if (folderTree.SelectedNode == null) return;
             if (folderTree.SelectedNode != null && folderTree.SelectedNode.ImageIndex != 10)
             {
@@ -91,9 +91,9 @@ namespace App
             folderTree.Enabled = false;//防止出现焦点转换异常，先禁止用户操作
             LoadNoteTree();//重新创建item项
 
-            if (node != null)
+            if (node != null && folderTree.Nodes.Find(node.Name, true).Length > 0)
             {
-                folderTree.SelectedNode = node;
+                folderTree.SelectedNode = folderTree.Nodes.Find(node.Name, true)[0];
                 folderTree.Select();
             }
             else
@@ -306,7 +306,7 @@ namespace App
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     folderTree.Nodes.Add((TreeNode)NewNode.Clone());
-                    Database.RunNonQuery("UPDATE news SET serialnum=" + NewNode.Name.Trim(), new object[0]);
+                    Database.RunNonQuery("UPDATE news SET serialnum=null WHERE uniqueid=?", new object[] { NewNode.Name.Trim() });
                     NewNode.Remove();
                 }
             }
@@ -395,7 +395,7 @@ namespace App
         /// <param name="e"></param>
         void OpenLink(object sender, EventArgs e)
         {
-            if (keyBox.Text.IndexOf(RB.Strings.Strings.GetString("HttpStart")) == -1)
+            if (keyBox.Text.IndexOf("://") == -1)
             {
                 System.Diagnostics.Process.Start(RB.Strings.Strings.GetString("HttpStart") + keyBox.Text);
             }
@@ -437,12 +437,12 @@ namespace App
             if (font.Bold)
             {
                 boldButton2.Checked = false;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Regular);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style & ~FontStyle.Bold);
             }
             else
             {
                 boldButton2.Checked = true;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Bold);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Bold);
             }
             categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
@@ -456,10 +456,11 @@ namespace App
         /// <param name="e"></param>
         void ApplyFontSize(object sender, EventArgs e)
         {
-            if (noteEditor.SelectionFont != null)
+            float size;
+            if (noteEditor.SelectionFont != null && float.TryParse(fontSizeBox.Text.Trim(), out size))
             {
                 Font font = noteEditor.SelectionFont;
-                noteEditor.SelectionFont = new Font(font.Name, (float)Convert.ToInt32(fontSizeBox.Text.Trim()), font.Style);
+                noteEditor.SelectionFont = new Font(font.Name, size, font.Style);
                 categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
             }
             EnableToolbarButtons();
@@ -478,12 +479,12 @@ namespace App
             if (font.Italic)
             {
                 italicButton2.Checked = false;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Regular);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style & ~FontStyle.Italic);
             }
             else
             {
                 italicButton2.Checked = true;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Italic);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Italic);
             }
             categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
@@ -502,12 +503,12 @@ namespace App
             if (font.Underline)
             {
                 underlineButton.Checked = false;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Regular);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style & ~FontStyle.Underline);
             }
             else
             {
                 underlineButton.Checked = true;
-                noteEditor.SelectionFont = new Font(font.Name, font.Size, FontStyle.Underline);
+                noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Underline);
             }
             categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();

@@ -43,10 +43,11 @@ namespace App
                 if (info.Length >= 20971520L)
                 {
                     MessageBox.Show(fileName + StringDecoder.DecodeString("") + (info.Length / 1024L / 1024L).ToString() + StringDecoder.DecodeString("GŋȤ娭崡䮃䠉蟾叾塤"));
+                    System.IO.File.Delete(tempFileName);
                     continue;
                 }
                 FastZip zip = new FastZip();
-                zip.CreateZip(tempFileName, Path.GetDirectoryName(fileName), false, Path.GetFileName(fileName));
+                zip.CreateZip(tempFileName, Path.GetDirectoryName(fileName), false, "^" + System.Text.RegularExpressions.Regex.Escape(fileName) + "$");
                 FileInfo zipInfo = new FileInfo(tempFileName);
                 string shortName = parts[parts.Length - 1];
                 FileStream stream = new FileStream(tempFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
@@ -56,7 +57,7 @@ namespace App
                     MessageBox.Show(StringDecoder.DecodeString("迒朥䰣祲憀䯰契䤉裾勾孤"));
                     return;
                 }
-                stream.Read(buffer, 0, Convert.ToInt32(stream.Length - 1L));
+                stream.Read(buffer, 0, Convert.ToInt32(stream.Length));
                 stream.Close();
                 DataRow row = set.Tables[0].NewRow();
                 row[StringDecoder.DecodeString("kť")] = nodeName;
@@ -79,6 +80,7 @@ namespace App
                 long saved = info.Length - zipInfo.Length;
                 long total = info.Length;
                 int ratio = (total == 0L) ? 0 : Convert.ToInt32(Convert.ToDouble(saved) / Convert.ToDouble(total) * 100d);
+                System.IO.File.Delete(tempFileName);
                 row[StringDecoder.DecodeString("_ŭɳ͠ѭ")] = ratio.ToString() + StringDecoder.DecodeString("$");
                 set.Tables[0].Rows.Add(row);
             }
@@ -90,13 +92,14 @@ namespace App
             if (this.fileList2.SelectedItems.Count > 0)
             {
                 string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
-                string tempDir = FileSystem.GetParentPath(FileSystem.GetTempFileName());
+                string tempFile = FileSystem.GetTempFileName();
+                string tempDir = FileSystem.GetParentPath(tempFile);
+                System.IO.File.Delete(tempFile);
                 string fileName = Database.RunScalar(StringDecoder.DecodeString("") + fileId, new object[0]).ToString();
                 this.ExtractArchive(fileId, tempDir);
                 if (System.IO.File.Exists(tempDir + StringDecoder.DecodeString("]") + fileName))
                 {
                     ProcessStartInfo info = new ProcessStartInfo(tempDir + StringDecoder.DecodeString("]") + fileName);
-                    Process.EnterDebugMode();
                     Process.Start(info);
                 }
             }
@@ -189,6 +192,7 @@ namespace App
                     childNode.Tag = StringDecoder.DecodeString("囝搴磘");
                     nodes[0].Nodes.Add(childNode);
                 }
+                reader.Close();
                 nodes[0].ExpandAll();
                 this.folderTree.SelectedNode = nodes[0];
                 this.folderTree.Select();
@@ -252,7 +256,7 @@ namespace App
             {
                 string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
-                if (DialogResult.No != dialog.ShowDialog())
+                if (DialogResult.OK == dialog.ShowDialog())
                 {
                     this.ExtractArchive(fileId, dialog.SelectedPath);
                 }
@@ -273,7 +277,7 @@ namespace App
                 string fileName = row[StringDecoder.DecodeString("")].ToString();
                 int upperBound = buffer.GetUpperBound(0);
                 FileStream stream = new FileStream(tempFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-                stream.Write(buffer, 0, upperBound);
+                stream.Write(buffer, 0, upperBound + 1);
                 stream.Close();
                 if (System.IO.File.Exists(targetDir + StringDecoder.DecodeString("]") + fileName))
                 {
@@ -300,6 +304,7 @@ namespace App
                 }
                 zipStream.Close();
                 zipStream.Dispose();
+                System.IO.File.Delete(tempFileName);
             }
             catch (Exception exception)
             {

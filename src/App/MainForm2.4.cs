@@ -29,7 +29,9 @@ namespace App
             }
             string id = fileList2.SelectedItems[0].Tag.ToString();
             string Ext = Database.RunScalar("select ext from course where cid=" + id, new object[0]).ToString();
-            string clwhweoir = Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName());
+            string tempFile = Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName();
+            string clwhweoir = Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(tempFile);
+            System.IO.File.Delete(tempFile);
             if (!Microsoft.VisualBasic.FileIO.FileSystem.DirectoryExists(clwhweoir))
             {
                 Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(clwhweoir);

@@ -302,7 +302,8 @@ namespace App
         /// <summary>
         /// 移动到此节点: the note dragged (HandleNodeDrop keeps the drop in treeContextMenu.Tag and
         /// the tree in cachedState) goes under the note it was dropped on, with a new id above its
-        /// new parent's, so that LoadNoteTree finds the parent first.
+        /// new parent's, so that LoadNoteTree finds the parent first; its attachments and the notes
+        /// under it follow the new id.
         /// </summary>
         private void MoveNodeHere(object sender, EventArgs e)
         {
@@ -322,6 +323,7 @@ namespace App
             string oldId = node.Name.Trim();
             Database.RunNonQuery("update news set serialnum=?, uniqueid=? where uniqueid=?", new object[] { target.Name.Trim(), id, oldId });
             Database.RunNonQuery("update course set \"kť\"=? where \"kť\"=?", new object[] { id, oldId });
+            Database.RunNonQuery("update news set serialnum=? where serialnum=?", new object[] { id, oldId });
             TreeNode moved = (TreeNode)node.Clone();
             moved.Name = id.ToString();
             target.Nodes.Add(moved);

@@ -113,6 +113,7 @@ namespace App
             form.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             form.WindowState = System.Windows.Forms.FormWindowState.Normal;
             form.ShowDialog();
+            form.Dispose();
         }
         private void Open_MarkUp(object sender, EventArgs e)
         {
@@ -215,6 +216,7 @@ namespace App
             SizeReportDialog form = new SizeReportDialog();
             form.WindowState = FormWindowState.Normal;
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void CSV04_StudyPro_Click(object sender, EventArgs e)
@@ -269,7 +271,16 @@ namespace App
 
                 string name = Microsoft.VisualBasic.FileIO.FileSystem.GetName(openf.FileName).Split('_')[0];
                 Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("-Ŧɣ"), name + StringDecoder.DecodeString("[ĭɦͣ"));
-                File.Copy(openf.FileName, Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("-Ŧɣ"));
+                try
+                {
+                    File.Copy(openf.FileName, Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("-Ŧɣ"));
+                }
+                catch
+                {
+                    File.Delete(Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("-Ŧɣ"));
+                    Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("[ĭɦͣ"), name + StringDecoder.DecodeString("-Ŧɣ"));
+                    throw;
+                }
                 if (File.Exists(Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("-Ŧɣ")))
                 {
                     File.Delete(Application.StartupPath + StringDecoder.DecodeString("]") + name + StringDecoder.DecodeString("[ĭɦͣ"));
@@ -293,6 +304,7 @@ namespace App
             MainForm4 form = new MainForm4();
             if (form.Passphrase == StringDecoder.DecodeString("叔沉")) return;
             form.ShowDialog();
+            form.Dispose();
         }
 
         #region 打开词库
@@ -360,6 +372,7 @@ namespace App
         public static string ExtractFilePath(string path)
         {
             string[] value = path.Split(";".ToCharArray());
+            if (value.Length < 2) return path;
             string vname = value[1];
             if (vname.Split(';')[0] != "")
             {
@@ -497,12 +510,14 @@ namespace App
         {
             MainForm form = new MainForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void toolStripMenuItem11_Click(object sender, EventArgs e)
         {
             MainForm5 form = new MainForm5();
             form.ShowDialog(); ;
+            form.Dispose();
         }
 
         private void webBrowserMenuItem_Click(object sender, EventArgs e)
@@ -511,6 +526,7 @@ namespace App
             form.Text = StringDecoder.DecodeString("棄曦擶暱");
             form.textBox1.Text = "";
             form.ShowDialog();
+            form.Dispose();
         }
 
         protected override void Dispose(bool disposing)

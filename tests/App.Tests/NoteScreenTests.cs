@@ -71,6 +71,42 @@ public class NoteScreenTests
     }
 
     [Fact]
+    public void ANoteDroppedOnEmptySpaceBecomesARootAndNoOtherNoteMoves()
+    {
+        using (MainForm3 main = TestProgram.Open(TestProgram.Note(1, null, "Root"), TestProgram.Note(2, 1, "a"), TestProgram.Note(3, 1, "b")))
+        {
+            main.Show();
+            Application.DoEvents();
+            TreeView tree = TestProgram.Get<TreeView>(TestProgram.Screen(main), "folderTree");
+            Point drop = tree.PointToScreen(new Point(2, tree.ClientSize.Height - 2));
+            DragEventArgs e = new DragEventArgs(new DataObject(tree.Nodes[0].Nodes[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move);
+            TestProgram.Answer(() => TestProgram.Call(tree, "OnDragDrop", e), TestProgram.Reply(DialogResult.Yes));
+
+            Assert.Equal(new[] { "Root", "b" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(DBNull.Value, Database.RunScalar("select serialnum from news where uniqueid=3", new object[0]));
+            Assert.Equal(1L, Database.RunScalar("select serialnum from news where uniqueid=2", new object[0]));
+        }
+    }
+
+    [Fact]
+    public void ACancelledExportOfAnAttachmentWritesNothing()
+    {
+        using (MainForm3 main = TestProgram.Open())
+        {
+            main.Show();
+            MainForm2 screen = TestProgram.Screen(main);
+            ListView files = TestProgram.Get<ListView>(screen, "fileList2");
+            TabPage page = TestProgram.Get<TabPage>(screen, "countTab");
+            ((TabControl)page.Parent).SelectedTab = page;
+            Database.RunNonQuery("insert into course (cid,ext) values (1,'a.txt')", new object[0]);
+            // Selecting it previews it: its hidden SQL fails, so the preview says so twice.
+            TestProgram.Answer(() => files.Items.Add(new ListViewItem("a.txt") { Tag = "1" }).Selected = true, TestProgram.Reply(DialogResult.OK), TestProgram.Reply(DialogResult.OK));
+            Assert.Single(files.SelectedItems);
+            TestProgram.Answer(() => TestProgram.Click(screen, "goButton"), TestProgram.Reply(DialogResult.Cancel));
+        }
+    }
+
+    [Fact]
     public void RenameWithNoNoteSelectedShowsTheHint()
     {
         using (MainForm3 main = TestProgram.Open())

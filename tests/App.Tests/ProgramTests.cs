@@ -55,6 +55,19 @@ public class ProgramTests
     }
 
     [Fact]
+    public void BackupCopiesTheDatabaseBesideTheProgram()
+    {
+        using (MainForm3 main = TestProgram.Open(TestProgram.Note(1, null, "Root")))
+        {
+            string target = Application.StartupPath + "Knowledge" + StringDecoder.DecodeString("^") + DateTime.Now.ToShortDateString().Trim().Replace('/', '-') + StringDecoder.DecodeString("*Łɣͪ");
+            File.Delete(target);
+            TestProgram.Answer(() => TestProgram.Click(main, "backupMenuItem"), TestProgram.Reply(DialogResult.OK));
+            Assert.Equal(File.ReadAllBytes(TestProgram.DataFile), File.ReadAllBytes(target));
+            File.Delete(target);
+        }
+    }
+
+    [Fact]
     public void TheDatabaseBindsItsValuesInOrderOnAFileMadeFromTheSchema()
     {
         MainForm3.SetCurrentFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Knowledge.sepj"));

@@ -65,4 +65,44 @@ static class TestProgram
     {
         Get<ToolStripItem>(owner, item).PerformClick();
     }
+
+    /// <summary>
+    /// Runs action and answers the modal dialogs that it opens, in turn, with answers; a dialog
+    /// beyond them is closed and fails the test instead of blocking it.
+    /// </summary>
+    public static void Answer(Action action, params Action<Form>[] answers)
+    {
+        Queue<Action<Form>> left = new Queue<Action<Form>>(answers);
+        List<Form> answered = new List<Form>();
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !answered.Contains(f));
+                if (modal == null) return;
+                answered.Add(modal);
+                if (left.Count > 0) left.Dequeue()(modal);
+                else modal.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            action();
+        }
+        Assert.Empty(left);
+        Assert.Equal(answers.Length, answered.Count);
+    }
+
+    public static Action<Form> Reply(DialogResult result)
+    {
+        return dialog => dialog.DialogResult = result;
+    }
+
+    /// <summary>Types file into a file dialog's name box and opens it.</summary>
+    public static Action<Form> Pick(string file)
+    {
+        return dialog =>
+        {
+            dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            ((Button)dialog.AcceptButton).PerformClick();
+        };
+    }
 }
