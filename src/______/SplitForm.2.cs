@@ -30,7 +30,7 @@ namespace 个人学习助理
 		
 		void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			TreeNode nod=new TreeNode();
+			TreeNode nod=null;
 			// Nodes with image 10 are never restored as the selection.
 			if(treeView1.SelectedNode!=null&& treeView1.SelectedNode.ImageIndex!=10)
 			{
@@ -45,9 +45,9 @@ namespace 个人学习助理
 			}
 			treeView1.Enabled=false;
 			LoadTree();
-			if(nod!=null)
+			if(nod!=null && treeView1.Nodes.Find(nod.Name,true).Length>0)
 			{
-				treeView1.SelectedNode=nod;
+				treeView1.SelectedNode=treeView1.Nodes.Find(nod.Name,true)[0];
 				treeView1.Select();
 			} 
 			else{
@@ -273,7 +273,7 @@ namespace 个人学习助理
 		}
 		void button1_Click(object sender, EventArgs e)
 		{
-			if(txtFrom.Text.IndexOf("http://")==-1)
+			if(txtFrom.Text.IndexOf("://")==-1)
 			{
 				Process.Start("Http://"+txtFrom.Text);
 			} 
@@ -313,21 +313,21 @@ namespace 个人学习助理
 			if(temp.Bold)
 			{
 				toolBold.Checked=false;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Regular);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style&~FontStyle.Bold);
 			}else
 			{
 				toolBold.Checked=true;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Bold);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style|FontStyle.Bold);
 			}
 			cmbNrType.Text="富文本";
 		}
 		void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if(RichText1.SelectionFont!=null)
+			float size;
+			if(RichText1.SelectionFont!=null && float.TryParse(toolfontsize.Text.Trim(),out size))
 			{
 				Font temp=RichText1.SelectionFont;
-				// A size that is not an integer makes Convert.ToInt32 throw.
-				RichText1.SelectionFont=new Font(temp.Name,Convert.ToInt32(toolfontsize.Text.Trim()),temp.Style);
+				RichText1.SelectionFont=new Font(temp.Name,size,temp.Style);
 				cmbNrType.Text="富文本";
 			}
 		}
@@ -342,11 +342,11 @@ namespace 个人学习助理
 			if(temp.Italic)
 			{
 				toolI.Checked=false;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Regular);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style&~FontStyle.Italic);
 			}else
 			{
 				toolI.Checked=true;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Italic);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style|FontStyle.Italic);
 			}
 			cmbNrType.Text="富文本";
 		}
@@ -361,11 +361,11 @@ namespace 个人学习助理
 			if(temp.Underline)
 			{
 				rtFontU.Checked=false;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Regular);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style&~FontStyle.Underline);
 			}else
 			{
 				rtFontU.Checked=true;
-				RichText1.SelectionFont=new Font(temp.Name,temp.Size,FontStyle.Underline);
+				RichText1.SelectionFont=new Font(temp.Name,temp.Size,temp.Style|FontStyle.Underline);
 			}
 			cmbNrType.Text="富文本";
 		}
@@ -438,6 +438,8 @@ namespace 个人学习助理
 		{
 		   if(!txtpWeb.Visible)
 		   {
+		   		txtpWeb.Visible=true;
+		   		webBrowser1.Visible=false;
 		   		cmdWeb.Text="查看Html";
 		   		return;
 		   } 
@@ -554,13 +556,14 @@ namespace 个人学习助理
 				if(fi.Length>=20971520)
 				{
 					MessageBox.Show(str+"\n 文件大小:"+(fi.Length/1024/1024).ToString()+"MB,太大了不能导入");
+					File.Delete(temp);
 					continue;
 				}
 				//压缩后放进去
 				FastZip fastZip = new FastZip();
 				// Zips only the chosen file into the temp file. The compressed bytes are what get
 				// stored in the File column.
-				fastZip.CreateZip(temp,Path.GetDirectoryName(str),false,Path.GetFileName(str));
+				fastZip.CreateZip(temp,Path.GetDirectoryName(str),false,"^"+System.Text.RegularExpressions.Regex.Escape(str)+"$");
 				
 				
 				FileInfo fiZIP=new FileInfo(temp);
@@ -575,7 +578,7 @@ namespace 个人学习助理
 					// and rows already built are never saved.
 					return;
 				}
-				fs.Read(b,0,Convert.ToInt32(fs.Length-1));
+				fs.Read(b,0,Convert.ToInt32(fs.Length));
 				fs.Close();
 				
 				
@@ -609,8 +612,9 @@ namespace 个人学习助理
 				// Shows the space saved as a whole percent of the original size. For example, 1000
 				// bytes zipped to 250 gives 750/1000*100 = "75%". A zip larger than its source
 				// gives a negative value: 100 bytes zipped to 220 gives "-120%".
-				int prestr= Convert.ToInt32 (Convert.ToDouble(chazhi) /Convert.ToDouble(zongshuliang) * 100);
+				int prestr= zongshuliang==0 ? 0 : Convert.ToInt32 (Convert.ToDouble(chazhi) /Convert.ToDouble(zongshuliang) * 100);
 				dr1["Zipbl"]=prestr.ToString()+"%";
+				File.Delete(temp);
 				
 				
 				ds.Tables[0].Rows.Add(dr1);
@@ -642,7 +646,6 @@ namespace 个人学习助理
 			{
 
 				ProcessStartInfo startInfo=new ProcessStartInfo( temppath+"\\"+file);
-				Process.EnterDebugMode();
 				Process.Start(startInfo);
 			}
 			
@@ -741,6 +744,7 @@ namespace 个人学习助理
 					
 					temp[0].Nodes.Add(node);
 				}
+				dr.Close();
 				temp[0].ExpandAll();
 				this.treeView1.SelectedNode=temp[0];
 				this.treeView1.Select();

@@ -78,6 +78,7 @@ namespace 个人学习助理
 				}
 				zipInStream.Close();
 				zipInStream.Dispose();
+				System.IO.File.Delete(tempPath);
 			}
 			catch(Exception r)
 			{
@@ -226,7 +227,9 @@ namespace 个人学习助理
 			string filename=DAL.Sqlite.ExecuteScalar("select filename from FileList where mainkey="+id).ToString();
 		
 			// The parent folder of a fresh temp file serves as the extraction folder.
-			string savePath=Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName());
+			string tempFile=Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName();
+			string savePath=Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(tempFile);
+			System.IO.File.Delete(tempFile);
 			if(!Microsoft.VisualBasic.FileIO.FileSystem.DirectoryExists(savePath))
 			{
 				Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(savePath);
@@ -301,7 +304,7 @@ namespace 个人学习助理
 
 		private void 小图标ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			this.listView1.View =View.LargeIcon  ;
+			this.listView1.View =View.SmallIcon  ;
 			小图标ToolStripMenuItem.Enabled =true;
 			大图标ToolStripMenuItem.Enabled =true;
 			详细信息ToolStripMenuItem.Enabled =true;
@@ -312,7 +315,7 @@ namespace 个人学习助理
 
 		private void 大图标ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			this.listView1.View =View.SmallIcon  ;
+			this.listView1.View =View.LargeIcon  ;
 			小图标ToolStripMenuItem.Enabled =true;
 			大图标ToolStripMenuItem.Enabled =true;
 			详细信息ToolStripMenuItem.Enabled =true;
@@ -453,7 +456,7 @@ namespace 个人学习助理
 					return;
 				}
 			}
-			
+			if (treeView1.SelectedNode==null) return;
 			string mainid=treeView1.SelectedNode.Name.Trim();
 			DataSet ds=DAL.Sqlite.ExecuteDataset("select Nr,fbdate,FromWhere,anther,id,adddate,nrtype,isdele,memo,mainkey from MainTable where id = "+mainid );
 			if (ds.Tables[0].Rows[0]["Nr"] !=System.DBNull.Value	)

@@ -59,6 +59,7 @@ namespace 个人学习助理
                 frmx.textValue.Focus();
                 frmx.ShowDialog();
                 string sx = frmx.Value;
+                frmx.Dispose();
                 //处理输入的信息
 
                 if (ds.Tables[0].Rows[0]["pwd"].ToString() != sx)
@@ -181,6 +182,8 @@ namespace 个人学习助理
                 DAL.Sqlite.ExecuteNonQuery("Update maintable set parent=" + bm.Name.Trim() + " where id=" + maxstr.Trim());
                 DAL.Sqlite.ExecuteNonQuery("Update maintable set id=" + m + " where id=" + maxstr.Trim());
                 DAL.Sqlite.ExecuteNonQuery("Update FileList  set id=" + m + " where id=" + maxstr.Trim());
+                DAL.Sqlite.ExecuteNonQuery("Update maintable set parent=" + m + " where parent=" + maxstr.Trim());
+                DAL.Sqlite.ExecuteNonQuery("Update label set id=" + m + " where id=" + maxstr.Trim());
 
                 //在新的节点下面添加节点
                 TreeNode tn;

@@ -224,7 +224,8 @@ namespace 个人学习助理
 
         private void textBox1_DragDrop(object sender, DragEventArgs e)
         {
-            txtAuther.Text = e.Data.GetData(DataFormats.Text).ToString();
+            if (e.Data.GetDataPresent(DataFormats.Text))
+                txtAuther.Text = e.Data.GetData(DataFormats.Text).ToString();
         }
 
         private void 删除项目ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -433,7 +434,7 @@ namespace 个人学习助理
         {
 
             int index = RichText1.Find(key, nLiv, RichTextBoxFinds.None);
-            if (index == -1 || index == 0)
+            if (index == -1)
                 return;
             RichText1.Select(index, key.Trim().Length);
 
@@ -532,6 +533,7 @@ namespace 个人学习助理
 
 
             }
+            dr.Close();
 
             treeView1.EndUpdate();
 
