@@ -95,14 +95,4 @@ static class TestProgram
     {
         return dialog => dialog.DialogResult = result;
     }
-
-    /// <summary>Types file into a file dialog's name box and opens it.</summary>
-    public static Action<Form> Pick(string file)
-    {
-        return dialog =>
-        {
-            dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            ((Button)dialog.AcceptButton).PerformClick();
-        };
-    }
 }
