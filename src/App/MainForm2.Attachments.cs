@@ -89,9 +89,9 @@ namespace App
         }
         private void OpenSelectedFile(object sender, EventArgs e)
         {
-            if (this.fileList2.SelectedItems.Count > 0)
+            if (this.fileList.SelectedItems.Count > 0)
             {
-                string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
+                string fileId = this.fileList.SelectedItems[0].Tag.ToString();
                 string tempFile = FileSystem.GetTempFileName();
                 string tempDir = FileSystem.GetParentPath(tempFile);
                 System.IO.File.Delete(tempFile);
@@ -188,7 +188,7 @@ namespace App
                     TreeNode childNode = new TreeNode();
                     childNode.Name = reader.GetInt32(0).ToString();
                     childNode.Text = reader.GetString(1).ToString();
-                    childNode.ContextMenuStrip = this.contextMenu;
+                    childNode.ContextMenuStrip = this.recycledNoteContextMenu;
                     childNode.Tag = StringDecoder.DecodeString("囝搴磘");
                     nodes[0].Nodes.Add(childNode);
                 }
@@ -215,7 +215,7 @@ namespace App
         {
             if (this.folderTree.SelectedNode != null)
             {
-                foreach (ListViewItem item in this.fileList2.Items)
+                foreach (ListViewItem item in this.fileList.Items)
                 {
                     item.Remove();
                 }
@@ -226,20 +226,20 @@ namespace App
                     string title = row[StringDecoder.DecodeString("")].ToString();
                     ListViewItem listItem = new ListViewItem(new string[] { title, row[StringDecoder.DecodeString("")].ToString(), row[StringDecoder.DecodeString("")].ToString(), row[StringDecoder.DecodeString("")].ToString(), row[StringDecoder.DecodeString("")].ToString(), row[StringDecoder.DecodeString("iŦɯͮ")].ToString() }, -1);
                     listItem.Tag = row[StringDecoder.DecodeString("")].ToString();
-                    this.fileList2.Items.Add(listItem);
+                    this.fileList.Items.Add(listItem);
                 }
-                this.fileList2.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+                this.fileList.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
             }
         }
         private void DeleteSelectedFiles(object sender, EventArgs e)
         {
-            if (this.fileList2.SelectedItems.Count > 0)
+            if (this.fileList.SelectedItems.Count > 0)
             {
                 if (DialogResult.Yes == MessageBox.Show(StringDecoder.DecodeString("硢媑讋儩鉬锎䠫熁涃䟵帕ା"), StringDecoder.DecodeString(""), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    foreach (ListViewItem current in this.fileList2.SelectedItems)
+                    foreach (ListViewItem current in this.fileList.SelectedItems)
                     {
-                        string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
+                        string fileId = this.fileList.SelectedItems[0].Tag.ToString();
                         Database.RunNonQuery(StringDecoder.DecodeString("") + fileId, new object[0]);
                         current.Remove();
                     }
@@ -252,9 +252,9 @@ namespace App
         }
         private void ExportSelectedFile(object sender, EventArgs e)
         {
-            if (this.fileList2.SelectedItems.Count > 0)
+            if (this.fileList.SelectedItems.Count > 0)
             {
-                string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
+                string fileId = this.fileList.SelectedItems[0].Tag.ToString();
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
                 if (DialogResult.OK == dialog.ShowDialog())
                 {
@@ -315,10 +315,10 @@ namespace App
         }
         private void RenameSelectedFile(object sender, EventArgs e)
         {
-            if (this.fileList2.SelectedItems.Count > 0)
+            if (this.fileList.SelectedItems.Count > 0)
             {
-                string fileId = this.fileList2.SelectedItems[0].Tag.ToString();
-                string fileName = this.fileList2.SelectedItems[0].SubItems[0].Text.Trim();
+                string fileId = this.fileList.SelectedItems[0].Tag.ToString();
+                string fileName = this.fileList.SelectedItems[0].SubItems[0].Text.Trim();
                 string currentName = Convert.ToString(Database.RunScalar(StringDecoder.DecodeString("") + fileId, new object[0]));
                 InputBox box = new InputBox
                 {

@@ -5,156 +5,156 @@ namespace App
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.tabToolStrip = new System.Windows.Forms.ToolStrip();
-            this.pinButton = new System.Windows.Forms.ToolStripButton();
-            this.saveButton2 = new System.Windows.Forms.ToolStripButton();
+            this.screenToolStrip = new System.Windows.Forms.ToolStrip();
+            this.closeButton = new System.Windows.Forms.ToolStripButton();
             this.editButton = new System.Windows.Forms.ToolStripButton();
-            this.deleteButton = new System.Windows.Forms.ToolStripButton();
-            this.refreshButton = new System.Windows.Forms.ToolStripButton();
+            this.saveButton = new System.Windows.Forms.ToolStripButton();
+            this.toggleInfoButton = new System.Windows.Forms.ToolStripButton();
+            this.toggleTreeButton = new System.Windows.Forms.ToolStripButton();
             this.searchComboBox = new System.Windows.Forms.ToolStripComboBox();
-            this.sortSplitButton = new System.Windows.Forms.ToolStripSplitButton();
-            this.importButton = new System.Windows.Forms.ToolStripButton();
+            this.searchButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.aboutButton = new System.Windows.Forms.ToolStripButton();
             this.detailSplitter = new System.Windows.Forms.SplitContainer();
             this.innerSplitter = new System.Windows.Forms.SplitContainer();
             this.mainSplitter = new System.Windows.Forms.SplitContainer();
             this.noteToolStrip = new System.Windows.Forms.ToolStrip();
-            this.pageSizeSplitButton = new System.Windows.Forms.ToolStripSplitButton();
-            this.pageSize10Menu = new System.Windows.Forms.ToolStripMenuItem();
-            this.pageSize50Menu = new System.Windows.Forms.ToolStripMenuItem();
-            this.boldButton = new System.Windows.Forms.ToolStripButton();
-            this.italicButton = new System.Windows.Forms.ToolStripButton();
-            this.exportSplitButton = new System.Windows.Forms.ToolStripSplitButton();
-            this.exportPdfMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.newNoteSplitButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.newNoteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.newRootNoteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.expandAllButton = new System.Windows.Forms.ToolStripButton();
+            this.collapseAllButton = new System.Windows.Forms.ToolStripButton();
+            this.recycleBinButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.emptyRecycleBinMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.folderTree = new System.Windows.Forms.TreeView();
             this.nodeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.trayShowMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.historyDeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.historyClearMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolsMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayExitMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.trayHideMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.windowMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.recentClearMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.languageMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.updateMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.listContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.openItemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.copyItemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.moveItemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.removeItemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.renameItemMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.treeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.sortByNameMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.sortByDateMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.historyToolStrip = new System.Windows.Forms.ToolStrip();
-            this.historyLabel = new System.Windows.Forms.ToolStripLabel();
-            this.clearHistoryButton = new System.Windows.Forms.ToolStripButton();
+            this.nodeNewChildMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeNewSiblingMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeNewSiblingAndEditMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeNewRootMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeRenameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeDeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeNameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeTimeAsNameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeClipboardAsNameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycleBinContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.recycleBinRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycleBinCloseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycleBinEmptyMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycledNoteContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.recycledNoteRestoreMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycledNoteDeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycledNoteRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.recycledNoteEmptyMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dropContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.dropMoveHereMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.dropCancelMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.labelsToolStrip = new System.Windows.Forms.ToolStrip();
+            this.labelsLabel = new System.Windows.Forms.ToolStripLabel();
+            this.closeLabelsButton = new System.Windows.Forms.ToolStripButton();
             this.documentList = new System.Windows.Forms.ListView();
             this.resultNameColumn = new System.Windows.Forms.ColumnHeader();
-            this.listPanel = new System.Windows.Forms.Panel();
-            this.mainToolStrip = new System.Windows.Forms.ToolStrip();
-            this.countLabel = new System.Windows.Forms.ToolStripLabel();
-            this.exportButton = new System.Windows.Forms.ToolStripButton();
-            this.fileList = new System.Windows.Forms.ListView();
+            this.resultsPanel = new System.Windows.Forms.Panel();
+            this.resultsToolStrip = new System.Windows.Forms.ToolStrip();
+            this.resultCountLabel = new System.Windows.Forms.ToolStripLabel();
+            this.closeResultsButton = new System.Windows.Forms.ToolStripButton();
+            this.resultList = new System.Windows.Forms.ListView();
             this.titleColumn = new System.Windows.Forms.ColumnHeader();
-            this.urlColumn = new System.Windows.Forms.ColumnHeader();
+            this.authorColumn = new System.Windows.Forms.ColumnHeader();
             this.dateColumn = new System.Windows.Forms.ColumnHeader();
-            this.tagColumn = new System.Windows.Forms.ColumnHeader();
-            this.sizeColumn = new System.Windows.Forms.ColumnHeader();
-            this.statusColumn = new System.Windows.Forms.ColumnHeader();
+            this.addedColumn = new System.Windows.Forms.ColumnHeader();
+            this.typeColumn = new System.Windows.Forms.ColumnHeader();
+            this.sourceColumn = new System.Windows.Forms.ColumnHeader();
             this.contentTabs = new System.Windows.Forms.TabControl();
-            this.detailsTab = new System.Windows.Forms.TabPage();
-            this.countTab = new System.Windows.Forms.TabPage();
+            this.noteTab = new System.Windows.Forms.TabPage();
+            this.filesTab = new System.Windows.Forms.TabPage();
             this.editorSplitter = new System.Windows.Forms.SplitContainer();
-            this.editorPanel2 = new System.Windows.Forms.Panel();
-            this.browserToolStrip = new System.Windows.Forms.ToolStrip();
-            this.addressComboBox = new System.Windows.Forms.ToolStripComboBox();
+            this.richTextPanel = new System.Windows.Forms.Panel();
+            this.formatToolStrip = new System.Windows.Forms.ToolStrip();
+            this.fontNameBox = new System.Windows.Forms.ToolStripComboBox();
             this.fontSizeBox = new System.Windows.Forms.ToolStripComboBox();
-            this.boldButton2 = new System.Windows.Forms.ToolStripButton();
-            this.italicButton2 = new System.Windows.Forms.ToolStripButton();
+            this.boldButton = new System.Windows.Forms.ToolStripButton();
+            this.italicButton = new System.Windows.Forms.ToolStripButton();
             this.underlineButton = new System.Windows.Forms.ToolStripButton();
-            this.saveButton = new System.Windows.Forms.ToolStripButton();
-            this.previousPageButton = new System.Windows.Forms.ToolStripButton();
-            this.nextPageButton = new System.Windows.Forms.ToolStripButton();
-            this.bookmarksSplitButton = new System.Windows.Forms.ToolStripSplitButton();
-            this.bookmarkAddMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.bookmarkRemoveMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.alignLeftButton = new System.Windows.Forms.ToolStripButton();
+            this.editorUndoButton = new System.Windows.Forms.ToolStripButton();
+            this.editorRedoButton = new System.Windows.Forms.ToolStripButton();
+            this.exportSplitButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.exportTxtMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportRtfMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.noteEditor = new System.Windows.Forms.RichTextBox();
-            this.tabContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.editorContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tabDuplicateMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.tabPinMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.browserPanel = new System.Windows.Forms.Panel();
-            this.syncToolStrip = new System.Windows.Forms.ToolStrip();
+            this.selectAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectionAsNameMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.htmlPanel = new System.Windows.Forms.Panel();
+            this.htmlToolStrip = new System.Windows.Forms.ToolStrip();
             this.htmlViewButton = new System.Windows.Forms.ToolStripButton();
-            this.undoButton = new System.Windows.Forms.ToolStripButton();
+            this.backButton = new System.Windows.Forms.ToolStripButton();
             this.previewBrowser = new System.Windows.Forms.WebBrowser();
-            this.plainTextBox = new System.Windows.Forms.TextBox();
-            this.editorPanel = new System.Windows.Forms.Panel();
-            this.nameLabel = new System.Windows.Forms.Label();
-            this.bodyBox = new System.Windows.Forms.TextBox();
+            this.htmlSourceBox = new System.Windows.Forms.TextBox();
+            this.infoPanel = new System.Windows.Forms.Panel();
+            this.addedLabel = new System.Windows.Forms.Label();
+            this.addedBox = new System.Windows.Forms.TextBox();
             this.dateLabel = new System.Windows.Forms.Label();
-            this.createdBox = new System.Windows.Forms.TextBox();
+            this.dateBox = new System.Windows.Forms.TextBox();
             this.datePicker = new System.Windows.Forms.DateTimePicker();
             this.urlLabel = new System.Windows.Forms.Label();
-            this.keyBox = new System.Windows.Forms.TextBox();
-            this.applyButton = new System.Windows.Forms.Button();
-            this.tagLabel = new System.Windows.Forms.Label();
+            this.urlBox = new System.Windows.Forms.TextBox();
+            this.openUrlButton = new System.Windows.Forms.Button();
+            this.authorLabel = new System.Windows.Forms.Label();
             this.authorBox = new System.Windows.Forms.TextBox();
-            this.filterLabel = new System.Windows.Forms.Label();
-            this.categoryBox = new System.Windows.Forms.ComboBox();
-            this.sortLabel = new System.Windows.Forms.Label();
+            this.typeLabel = new System.Windows.Forms.Label();
+            this.typeBox = new System.Windows.Forms.ComboBox();
+            this.keywordsLabel = new System.Windows.Forms.Label();
             this.extraBox = new System.Windows.Forms.TextBox();
             this.nameTextBox = new System.Windows.Forms.TextBox();
             this.statusLabel = new System.Windows.Forms.Label();
-            this.emptyStateLabel = new System.Windows.Forms.Label();
+            this.contentLengthLabel = new System.Windows.Forms.Label();
             this.versionLabel = new System.Windows.Forms.Label();
-            this.mainSplitter2 = new System.Windows.Forms.SplitContainer();
-            this.statusToolStrip = new System.Windows.Forms.ToolStrip();
-            this.zoomInButton = new System.Windows.Forms.ToolStripButton();
-            this.zoomOutButton = new System.Windows.Forms.ToolStripButton();
-            this.fitButton = new System.Windows.Forms.ToolStripButton();
-            this.helpButton = new System.Windows.Forms.ToolStripButton();
-            this.aboutButton = new System.Windows.Forms.ToolStripButton();
-            this.pageRefreshButton = new System.Windows.Forms.ToolStripButton();
-            this.newButton = new System.Windows.Forms.ToolStripButton();
+            this.fileSplitter = new System.Windows.Forms.SplitContainer();
+            this.fileToolStrip = new System.Windows.Forms.ToolStrip();
             this.openButton = new System.Windows.Forms.ToolStripButton();
-            this.homeButton = new System.Windows.Forms.ToolStripButton();
-            this.goButton = new System.Windows.Forms.ToolStripButton();
-            this.centerButton = new System.Windows.Forms.ToolStripButton();
-            this.rotateButton = new System.Windows.Forms.ToolStripButton();
-            this.printButton = new System.Windows.Forms.ToolStripButton();
-            this.previewButton = new System.Windows.Forms.ToolStripButton();
-            this.settingsButton = new System.Windows.Forms.ToolStripButton();
-            this.profileDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
-            this.profileLoginMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.largeIconsItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileList2 = new System.Windows.Forms.ListView();
-            this.secondaryNameColumn = new System.Windows.Forms.ColumnHeader();
-            this.secondaryTypeColumn = new System.Windows.Forms.ColumnHeader();
-            this.secondarySizeColumn = new System.Windows.Forms.ColumnHeader();
-            this.treeNameColumn = new System.Windows.Forms.ColumnHeader();
-            this.treeCountColumn = new System.Windows.Forms.ColumnHeader();
-            this.secondaryDateColumn = new System.Windows.Forms.ColumnHeader();
-            this.secondaryContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.footerInfoMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.secondaryCutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.secondaryPasteMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.secondaryDeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.secondaryPropertiesMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.sortMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.recentOpenMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportHtmlMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportXmlMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportTextMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.importButton = new System.Windows.Forms.ToolStripButton();
+            this.deleteFilesButton = new System.Windows.Forms.ToolStripButton();
+            this.exportButton = new System.Windows.Forms.ToolStripButton();
+            this.noteButton = new System.Windows.Forms.ToolStripButton();
+            this.openItemButton = new System.Windows.Forms.ToolStripButton();
+            this.importFileButton = new System.Windows.Forms.ToolStripButton();
+            this.openFileButton = new System.Windows.Forms.ToolStripButton();
+            this.deleteFileButton = new System.Windows.Forms.ToolStripButton();
+            this.exportFileButton = new System.Windows.Forms.ToolStripButton();
+            this.fileNoteButton = new System.Windows.Forms.ToolStripButton();
+            this.splitOrientationButton = new System.Windows.Forms.ToolStripButton();
+            this.previewFileButton = new System.Windows.Forms.ToolStripButton();
+            this.refreshFilesButton = new System.Windows.Forms.ToolStripButton();
+            this.renameFileButton = new System.Windows.Forms.ToolStripButton();
+            this.doubleClickDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
+            this.doubleClickOpensMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.doubleClickPreviewsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileList = new System.Windows.Forms.ListView();
+            this.fileNameColumn = new System.Windows.Forms.ColumnHeader();
+            this.fileTypeColumn = new System.Windows.Forms.ColumnHeader();
+            this.fileSizeColumn = new System.Windows.Forms.ColumnHeader();
+            this.zippedSizeColumn = new System.Windows.Forms.ColumnHeader();
+            this.savedColumn = new System.Windows.Forms.ColumnHeader();
+            this.fileNoteColumn = new System.Windows.Forms.ColumnHeader();
+            this.fileContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.fileOpenMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileImportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileDeleteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileExportMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileNoteMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.filePreviewMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileRefreshMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileRenameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileNameAsNoteNameMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileViewMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.largeIconsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.smallIconsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.detailsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.previewPanel = new System.Windows.Forms.Panel();
             this.previewImage = new System.Windows.Forms.PictureBox();
@@ -162,7 +162,7 @@ namespace App
             this.balloonTip = new System.Windows.Forms.ToolTip(this.components);
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.helpLookup = new System.Windows.Forms.HelpProvider();
-            this.tabToolStrip.SuspendLayout();
+            this.screenToolStrip.SuspendLayout();
             this.detailSplitter.Panel1.SuspendLayout();
             this.detailSplitter.Panel2.SuspendLayout();
             this.detailSplitter.SuspendLayout();
@@ -174,75 +174,75 @@ namespace App
             this.mainSplitter.SuspendLayout();
             this.noteToolStrip.SuspendLayout();
             this.nodeContextMenu.SuspendLayout();
-            this.listContextMenu.SuspendLayout();
-            this.contextMenu.SuspendLayout();
-            this.treeContextMenu.SuspendLayout();
-            this.historyToolStrip.SuspendLayout();
-            this.listPanel.SuspendLayout();
-            this.mainToolStrip.SuspendLayout();
+            this.recycleBinContextMenu.SuspendLayout();
+            this.recycledNoteContextMenu.SuspendLayout();
+            this.dropContextMenu.SuspendLayout();
+            this.labelsToolStrip.SuspendLayout();
+            this.resultsPanel.SuspendLayout();
+            this.resultsToolStrip.SuspendLayout();
             this.contentTabs.SuspendLayout();
-            this.detailsTab.SuspendLayout();
-            this.countTab.SuspendLayout();
+            this.noteTab.SuspendLayout();
+            this.filesTab.SuspendLayout();
             this.editorSplitter.Panel1.SuspendLayout();
             this.editorSplitter.Panel2.SuspendLayout();
             this.editorSplitter.SuspendLayout();
-            this.editorPanel2.SuspendLayout();
-            this.browserToolStrip.SuspendLayout();
-            this.tabContextMenu.SuspendLayout();
-            this.browserPanel.SuspendLayout();
-            this.syncToolStrip.SuspendLayout();
-            this.editorPanel.SuspendLayout();
-            this.mainSplitter2.Panel1.SuspendLayout();
-            this.mainSplitter2.Panel2.SuspendLayout();
-            this.mainSplitter2.SuspendLayout();
-            this.statusToolStrip.SuspendLayout();
-            this.secondaryContextMenu.SuspendLayout();
+            this.richTextPanel.SuspendLayout();
+            this.formatToolStrip.SuspendLayout();
+            this.editorContextMenu.SuspendLayout();
+            this.htmlPanel.SuspendLayout();
+            this.htmlToolStrip.SuspendLayout();
+            this.infoPanel.SuspendLayout();
+            this.fileSplitter.Panel1.SuspendLayout();
+            this.fileSplitter.Panel2.SuspendLayout();
+            this.fileSplitter.SuspendLayout();
+            this.fileToolStrip.SuspendLayout();
+            this.fileContextMenu.SuspendLayout();
             this.previewPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabToolStrip
+            // screenToolStrip
             // 
-            this.tabToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.pinButton,
-            this.saveButton2,
+            this.screenToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.closeButton,
             this.editButton,
-            this.deleteButton,
-            this.refreshButton,
+            this.saveButton,
+            this.toggleInfoButton,
+            this.toggleTreeButton,
             this.searchComboBox,
-            this.sortSplitButton,
-            this.importButton});
-            this.tabToolStrip.Name = "tabToolStrip";
+            this.searchButton,
+            this.aboutButton});
+            this.screenToolStrip.Name = "screenToolStrip";
             // 
-            // pinButton
+            // closeButton
             // 
-            this.pinButton.Text = "Close";
-            this.pinButton.Name = "pinButton";
-            this.pinButton.Click += new System.EventHandler(this.ExitApplication);
-            // 
-            // saveButton2
-            // 
-            this.saveButton2.Text = "";
-            this.saveButton2.Name = "saveButton2";
-            this.saveButton2.Click += new System.EventHandler(this.LoadSelectedNodeDetails);
+            this.closeButton.Text = "Close";
+            this.closeButton.Name = "closeButton";
+            this.closeButton.Click += new System.EventHandler(this.ExitApplication);
             // 
             // editButton
             // 
-            this.editButton.Text = "Save";
-            this.editButton.Enabled = false;
+            this.editButton.Text = "";
             this.editButton.Name = "editButton";
-            this.editButton.Click += new System.EventHandler(this.SaveNote);
+            this.editButton.Click += new System.EventHandler(this.LoadSelectedNodeDetails);
             // 
-            // deleteButton
+            // saveButton
             // 
-            this.deleteButton.Text = "Info";
-            this.deleteButton.Name = "deleteButton";
-            this.deleteButton.Click += new System.EventHandler(this.TogglePreviewPanel);
+            this.saveButton.Text = "Save";
+            this.saveButton.Enabled = false;
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Click += new System.EventHandler(this.SaveNote);
             // 
-            // refreshButton
+            // toggleInfoButton
             // 
-            this.refreshButton.Text = "Tree";
-            this.refreshButton.Name = "refreshButton";
-            this.refreshButton.Click += new System.EventHandler(this.ToggleTreePanel);
+            this.toggleInfoButton.Text = "Info";
+            this.toggleInfoButton.Name = "toggleInfoButton";
+            this.toggleInfoButton.Click += new System.EventHandler(this.TogglePreviewPanel);
+            // 
+            // toggleTreeButton
+            // 
+            this.toggleTreeButton.Text = "Tree";
+            this.toggleTreeButton.Name = "toggleTreeButton";
+            this.toggleTreeButton.Click += new System.EventHandler(this.ToggleTreePanel);
             // 
             // searchComboBox
             // 
@@ -250,17 +250,17 @@ namespace App
             this.searchComboBox.Click += new System.EventHandler(this.OnUnusedHandler);
             this.searchComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             // 
-            // sortSplitButton
+            // searchButton
             // 
-            this.sortSplitButton.Text = "Search";
-            this.sortSplitButton.Name = "sortSplitButton";
-            this.sortSplitButton.ButtonClick += new System.EventHandler(this.OnSearchLeave);
+            this.searchButton.Text = "Search";
+            this.searchButton.Name = "searchButton";
+            this.searchButton.ButtonClick += new System.EventHandler(this.OnSearchLeave);
             // 
-            // importButton
+            // aboutButton
             // 
-            this.importButton.Text = "Help";
-            this.importButton.Name = "importButton";
-            this.importButton.Click += new System.EventHandler(this.ShowAbout);
+            this.aboutButton.Text = "Help";
+            this.aboutButton.Name = "aboutButton";
+            this.aboutButton.Click += new System.EventHandler(this.ShowAbout);
             // 
             // detailSplitter
             // 
@@ -283,7 +283,7 @@ namespace App
             this.innerSplitter.Panel1.Controls.Add(this.folderTree);
             this.innerSplitter.Panel1.Controls.Add(this.noteToolStrip);
             this.innerSplitter.Panel2.Controls.Add(this.documentList);
-            this.innerSplitter.Panel2.Controls.Add(this.historyToolStrip);
+            this.innerSplitter.Panel2.Controls.Add(this.labelsToolStrip);
             this.innerSplitter.Name = "innerSplitter";
             // 
             // mainSplitter
@@ -293,64 +293,64 @@ namespace App
             this.mainSplitter.Size = new System.Drawing.Size(536, 535);
             this.mainSplitter.SplitterDistance = 360;
             this.mainSplitter.Panel1.Controls.Add(this.contentTabs);
-            this.mainSplitter.Panel2.Controls.Add(this.listPanel);
+            this.mainSplitter.Panel2.Controls.Add(this.resultsPanel);
             this.mainSplitter.Name = "mainSplitter";
             // 
             // noteToolStrip
             // 
             this.noteToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.pageSizeSplitButton,
-            this.boldButton,
-            this.italicButton,
-            this.exportSplitButton});
+            this.newNoteSplitButton,
+            this.expandAllButton,
+            this.collapseAllButton,
+            this.recycleBinButton});
             this.noteToolStrip.Name = "noteToolStrip";
             // 
-            // pageSizeSplitButton
+            // newNoteSplitButton
             // 
-            this.pageSizeSplitButton.Text = "New";
-            this.pageSizeSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.pageSize10Menu,
-            this.pageSize50Menu});
-            this.pageSizeSplitButton.Name = "pageSizeSplitButton";
-            this.pageSizeSplitButton.ButtonClick += new System.EventHandler(this.OnTreeRefresh);
+            this.newNoteSplitButton.Text = "New";
+            this.newNoteSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newNoteMenu,
+            this.newRootNoteMenu});
+            this.newNoteSplitButton.Name = "newNoteSplitButton";
+            this.newNoteSplitButton.ButtonClick += new System.EventHandler(this.OnTreeRefresh);
             // 
-            // pageSize10Menu
+            // newNoteMenu
             // 
-            this.pageSize10Menu.Text = "New note";
-            this.pageSize10Menu.Name = "pageSize10Menu";
-            this.pageSize10Menu.Click += new System.EventHandler(this.HandleAddNode);
+            this.newNoteMenu.Text = "New note";
+            this.newNoteMenu.Name = "newNoteMenu";
+            this.newNoteMenu.Click += new System.EventHandler(this.HandleAddNode);
             // 
-            // pageSize50Menu
+            // newRootNoteMenu
             // 
-            this.pageSize50Menu.Text = "New root note";
-            this.pageSize50Menu.Name = "pageSize50Menu";
-            this.pageSize50Menu.Click += new System.EventHandler(this.OnExpandClick);
+            this.newRootNoteMenu.Text = "New root note";
+            this.newRootNoteMenu.Name = "newRootNoteMenu";
+            this.newRootNoteMenu.Click += new System.EventHandler(this.OnExpandClick);
             // 
-            // boldButton
+            // expandAllButton
             // 
-            this.boldButton.Text = "Expand";
-            this.boldButton.Name = "boldButton";
-            this.boldButton.Click += new System.EventHandler(this.ExpandAllNodes);
+            this.expandAllButton.Text = "Expand";
+            this.expandAllButton.Name = "expandAllButton";
+            this.expandAllButton.Click += new System.EventHandler(this.ExpandAllNodes);
             // 
-            // italicButton
+            // collapseAllButton
             // 
-            this.italicButton.Text = "Collapse";
-            this.italicButton.Name = "italicButton";
-            this.italicButton.Click += new System.EventHandler(this.CollapseAllNodes);
+            this.collapseAllButton.Text = "Collapse";
+            this.collapseAllButton.Name = "collapseAllButton";
+            this.collapseAllButton.Click += new System.EventHandler(this.CollapseAllNodes);
             // 
-            // exportSplitButton
+            // recycleBinButton
             // 
-            this.exportSplitButton.Text = "Recycle bin";
-            this.exportSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.exportPdfMenu});
-            this.exportSplitButton.Name = "exportSplitButton";
-            this.exportSplitButton.ButtonClick += new System.EventHandler(this.DeleteNotes);
+            this.recycleBinButton.Text = "Recycle bin";
+            this.recycleBinButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.emptyRecycleBinMenu});
+            this.recycleBinButton.Name = "recycleBinButton";
+            this.recycleBinButton.ButtonClick += new System.EventHandler(this.DeleteNotes);
             // 
-            // exportPdfMenu
+            // emptyRecycleBinMenu
             // 
-            this.exportPdfMenu.Text = "Empty";
-            this.exportPdfMenu.Name = "exportPdfMenu";
-            this.exportPdfMenu.Click += new System.EventHandler(this.ClearAllNotes);
+            this.emptyRecycleBinMenu.Text = "Empty";
+            this.emptyRecycleBinMenu.Name = "emptyRecycleBinMenu";
+            this.emptyRecycleBinMenu.Click += new System.EventHandler(this.ClearAllNotes);
             // 
             // folderTree
             // 
@@ -371,173 +371,173 @@ namespace App
             // nodeContextMenu
             // 
             this.nodeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.trayShowMenu,
-            this.historyDeleteMenu,
-            this.historyClearMenu,
-            this.toolsMenu,
-            this.trayExitMenu,
-            this.trayHideMenu,
-            this.windowMenu,
-            this.recentClearMenu});
+            this.nodeNewChildMenu,
+            this.nodeNewSiblingMenu,
+            this.nodeNewSiblingAndEditMenu,
+            this.nodeNewRootMenu,
+            this.nodeRenameMenu,
+            this.nodeDeleteMenu,
+            this.nodeRefreshMenu,
+            this.nodeNameMenu});
             this.nodeContextMenu.Name = "nodeContextMenu";
             // 
-            // trayShowMenu
+            // nodeNewChildMenu
             // 
-            this.trayShowMenu.Text = "New child note";
-            this.trayShowMenu.Name = "trayShowMenu";
-            this.trayShowMenu.Click += new System.EventHandler(this.HandleAddNode);
+            this.nodeNewChildMenu.Text = "New child note";
+            this.nodeNewChildMenu.Name = "nodeNewChildMenu";
+            this.nodeNewChildMenu.Click += new System.EventHandler(this.HandleAddNode);
             // 
-            // historyDeleteMenu
+            // nodeNewSiblingMenu
             // 
-            this.historyDeleteMenu.Text = "New sibling note";
-            this.historyDeleteMenu.Name = "historyDeleteMenu";
-            this.historyDeleteMenu.Click += new System.EventHandler(this.AddNodeClick);
+            this.nodeNewSiblingMenu.Text = "New sibling note";
+            this.nodeNewSiblingMenu.Name = "nodeNewSiblingMenu";
+            this.nodeNewSiblingMenu.Click += new System.EventHandler(this.AddNodeClick);
             // 
-            // historyClearMenu
+            // nodeNewSiblingAndEditMenu
             // 
-            this.historyClearMenu.Text = "New sibling note and edit";
-            this.historyClearMenu.Name = "historyClearMenu";
-            this.historyClearMenu.Click += new System.EventHandler(this.HandleOpenRequest);
+            this.nodeNewSiblingAndEditMenu.Text = "New sibling note and edit";
+            this.nodeNewSiblingAndEditMenu.Name = "nodeNewSiblingAndEditMenu";
+            this.nodeNewSiblingAndEditMenu.Click += new System.EventHandler(this.HandleOpenRequest);
             // 
-            // toolsMenu
+            // nodeNewRootMenu
             // 
-            this.toolsMenu.Text = "New root note";
-            this.toolsMenu.Name = "toolsMenu";
-            this.toolsMenu.Click += new System.EventHandler(this.HandleCreateRootNode);
+            this.nodeNewRootMenu.Text = "New root note";
+            this.nodeNewRootMenu.Name = "nodeNewRootMenu";
+            this.nodeNewRootMenu.Click += new System.EventHandler(this.HandleCreateRootNode);
             // 
-            // trayExitMenu
+            // nodeRenameMenu
             // 
-            this.trayExitMenu.Text = "Rename";
-            this.trayExitMenu.Name = "trayExitMenu";
-            this.trayExitMenu.Click += new System.EventHandler(this.HandleRenameNode);
+            this.nodeRenameMenu.Text = "Rename";
+            this.nodeRenameMenu.Name = "nodeRenameMenu";
+            this.nodeRenameMenu.Click += new System.EventHandler(this.HandleRenameNode);
             // 
-            // trayHideMenu
+            // nodeDeleteMenu
             // 
-            this.trayHideMenu.Text = "Delete";
-            this.trayHideMenu.Name = "trayHideMenu";
-            this.trayHideMenu.Click += new System.EventHandler(this.HandleDeleteNode);
+            this.nodeDeleteMenu.Text = "Delete";
+            this.nodeDeleteMenu.Name = "nodeDeleteMenu";
+            this.nodeDeleteMenu.Click += new System.EventHandler(this.HandleDeleteNode);
             // 
-            // windowMenu
+            // nodeRefreshMenu
             // 
-            this.windowMenu.Text = "Refresh";
-            this.windowMenu.Name = "windowMenu";
-            this.windowMenu.Click += new System.EventHandler(this.RefreshNoteTree);
+            this.nodeRefreshMenu.Text = "Refresh";
+            this.nodeRefreshMenu.Name = "nodeRefreshMenu";
+            this.nodeRefreshMenu.Click += new System.EventHandler(this.RefreshNoteTree);
             // 
-            // recentClearMenu
+            // nodeNameMenu
             // 
-            this.recentClearMenu.Text = "Name";
-            this.recentClearMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.languageMenu,
-            this.updateMenu});
-            this.recentClearMenu.Name = "recentClearMenu";
+            this.nodeNameMenu.Text = "Name";
+            this.nodeNameMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.nodeTimeAsNameMenu,
+            this.nodeClipboardAsNameMenu});
+            this.nodeNameMenu.Name = "nodeNameMenu";
             // 
-            // languageMenu
+            // nodeTimeAsNameMenu
             // 
-            this.languageMenu.Text = "Current time as name";
-            this.languageMenu.Name = "languageMenu";
-            this.languageMenu.Click += new System.EventHandler(this.InsertTimestampIntoNode);
+            this.nodeTimeAsNameMenu.Text = "Current time as name";
+            this.nodeTimeAsNameMenu.Name = "nodeTimeAsNameMenu";
+            this.nodeTimeAsNameMenu.Click += new System.EventHandler(this.InsertTimestampIntoNode);
             // 
-            // updateMenu
+            // nodeClipboardAsNameMenu
             // 
-            this.updateMenu.Text = "Clipboard as name";
-            this.updateMenu.Name = "updateMenu";
-            this.updateMenu.Click += new System.EventHandler(this.PasteClipboardIntoNode);
+            this.nodeClipboardAsNameMenu.Text = "Clipboard as name";
+            this.nodeClipboardAsNameMenu.Name = "nodeClipboardAsNameMenu";
+            this.nodeClipboardAsNameMenu.Click += new System.EventHandler(this.PasteClipboardIntoNode);
             // 
-            // listContextMenu
+            // recycleBinContextMenu
             // 
-            this.listContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.openItemMenu,
-            this.copyItemMenu,
-            this.moveItemMenu});
-            this.listContextMenu.Name = "listContextMenu";
+            this.recycleBinContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.recycleBinRefreshMenu,
+            this.recycleBinCloseMenu,
+            this.recycleBinEmptyMenu});
+            this.recycleBinContextMenu.Name = "recycleBinContextMenu";
             // 
-            // openItemMenu
+            // recycleBinRefreshMenu
             // 
-            this.openItemMenu.Text = "Refresh";
-            this.openItemMenu.Name = "openItemMenu";
-            this.openItemMenu.Click += new System.EventHandler(this.LoadNodesFromDatabase);
+            this.recycleBinRefreshMenu.Text = "Refresh";
+            this.recycleBinRefreshMenu.Name = "recycleBinRefreshMenu";
+            this.recycleBinRefreshMenu.Click += new System.EventHandler(this.LoadNodesFromDatabase);
             // 
-            // copyItemMenu
+            // recycleBinCloseMenu
             // 
-            this.copyItemMenu.Text = "Close";
-            this.copyItemMenu.Name = "copyItemMenu";
-            this.copyItemMenu.Click += new System.EventHandler(this.OnTreeDeleteClick);
+            this.recycleBinCloseMenu.Text = "Close";
+            this.recycleBinCloseMenu.Name = "recycleBinCloseMenu";
+            this.recycleBinCloseMenu.Click += new System.EventHandler(this.OnTreeDeleteClick);
             // 
-            // moveItemMenu
+            // recycleBinEmptyMenu
             // 
-            this.moveItemMenu.Text = "Empty";
-            this.moveItemMenu.Name = "moveItemMenu";
-            this.moveItemMenu.Click += new System.EventHandler(this.OnRefreshClick);
+            this.recycleBinEmptyMenu.Text = "Empty";
+            this.recycleBinEmptyMenu.Name = "recycleBinEmptyMenu";
+            this.recycleBinEmptyMenu.Click += new System.EventHandler(this.OnRefreshClick);
             // 
-            // contextMenu
+            // recycledNoteContextMenu
             // 
-            this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.removeItemMenu,
-            this.renameItemMenu,
-            this.viewMenu,
-            this.helpMenu});
-            this.contextMenu.Name = "contextMenu";
+            this.recycledNoteContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.recycledNoteRestoreMenu,
+            this.recycledNoteDeleteMenu,
+            this.recycledNoteRefreshMenu,
+            this.recycledNoteEmptyMenu});
+            this.recycledNoteContextMenu.Name = "recycledNoteContextMenu";
             // 
-            // removeItemMenu
+            // recycledNoteRestoreMenu
             // 
-            this.removeItemMenu.Text = "Restore";
-            this.removeItemMenu.Name = "removeItemMenu";
-            this.removeItemMenu.Click += new System.EventHandler(this.DeleteNodeAndRefresh);
+            this.recycledNoteRestoreMenu.Text = "Restore";
+            this.recycledNoteRestoreMenu.Name = "recycledNoteRestoreMenu";
+            this.recycledNoteRestoreMenu.Click += new System.EventHandler(this.DeleteNodeAndRefresh);
             // 
-            // renameItemMenu
+            // recycledNoteDeleteMenu
             // 
-            this.renameItemMenu.Text = "Delete";
-            this.renameItemMenu.Name = "renameItemMenu";
-            this.renameItemMenu.Click += new System.EventHandler(this.DeleteFolderNode);
+            this.recycledNoteDeleteMenu.Text = "Delete";
+            this.recycledNoteDeleteMenu.Name = "recycledNoteDeleteMenu";
+            this.recycledNoteDeleteMenu.Click += new System.EventHandler(this.DeleteFolderNode);
             // 
-            // viewMenu
+            // recycledNoteRefreshMenu
             // 
-            this.viewMenu.Text = "Refresh";
-            this.viewMenu.Name = "viewMenu";
-            this.viewMenu.Click += new System.EventHandler(this.ReloadTree);
+            this.recycledNoteRefreshMenu.Text = "Refresh";
+            this.recycledNoteRefreshMenu.Name = "recycledNoteRefreshMenu";
+            this.recycledNoteRefreshMenu.Click += new System.EventHandler(this.ReloadTree);
             // 
-            // helpMenu
+            // recycledNoteEmptyMenu
             // 
-            this.helpMenu.Text = "Empty";
-            this.helpMenu.Name = "helpMenu";
-            this.helpMenu.Click += new System.EventHandler(this.OnToolbarRefreshClick);
+            this.recycledNoteEmptyMenu.Text = "Empty";
+            this.recycledNoteEmptyMenu.Name = "recycledNoteEmptyMenu";
+            this.recycledNoteEmptyMenu.Click += new System.EventHandler(this.OnToolbarRefreshClick);
             // 
-            // treeContextMenu
+            // dropContextMenu
             // 
-            this.treeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sortByNameMenu,
-            this.sortByDateMenu});
-            this.treeContextMenu.Name = "treeContextMenu";
+            this.dropContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.dropMoveHereMenu,
+            this.dropCancelMenu});
+            this.dropContextMenu.Name = "dropContextMenu";
             // 
-            // sortByNameMenu
+            // dropMoveHereMenu
             // 
-            this.sortByNameMenu.Text = "Move here";
-            this.sortByNameMenu.Name = "sortByNameMenu";
-            this.sortByNameMenu.Click += new System.EventHandler(this.MoveNodeHere);
+            this.dropMoveHereMenu.Text = "Move here";
+            this.dropMoveHereMenu.Name = "dropMoveHereMenu";
+            this.dropMoveHereMenu.Click += new System.EventHandler(this.MoveNodeHere);
             // 
-            // sortByDateMenu
+            // dropCancelMenu
             // 
-            this.sortByDateMenu.Text = "Cancel";
-            this.sortByDateMenu.Name = "sortByDateMenu";
+            this.dropCancelMenu.Text = "Cancel";
+            this.dropCancelMenu.Name = "dropCancelMenu";
             // 
-            // historyToolStrip
+            // labelsToolStrip
             // 
-            this.historyToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.historyLabel,
-            this.clearHistoryButton});
-            this.historyToolStrip.Name = "historyToolStrip";
+            this.labelsToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.labelsLabel,
+            this.closeLabelsButton});
+            this.labelsToolStrip.Name = "labelsToolStrip";
             // 
-            // historyLabel
+            // labelsLabel
             // 
-            this.historyLabel.Text = "Labels";
-            this.historyLabel.Name = "historyLabel";
-            this.historyLabel.Click += new System.EventHandler(this.DoNothing);
+            this.labelsLabel.Text = "Labels";
+            this.labelsLabel.Name = "labelsLabel";
+            this.labelsLabel.Click += new System.EventHandler(this.DoNothing);
             // 
-            // clearHistoryButton
+            // closeLabelsButton
             // 
-            this.clearHistoryButton.Text = "Close";
-            this.clearHistoryButton.Name = "clearHistoryButton";
-            this.clearHistoryButton.Click += new System.EventHandler(this.CollapsePanels);
+            this.closeLabelsButton.Text = "Close";
+            this.closeLabelsButton.Name = "closeLabelsButton";
+            this.closeLabelsButton.Click += new System.EventHandler(this.CollapsePanels);
             // 
             // documentList
             // 
@@ -552,97 +552,97 @@ namespace App
             this.resultNameColumn.Text = "Name";
             this.resultNameColumn.Name = "resultNameColumn";
             // 
-            // listPanel
+            // resultsPanel
             // 
-            this.listPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listPanel.Controls.Add(this.fileList);
-            this.listPanel.Controls.Add(this.mainToolStrip);
-            this.listPanel.Name = "listPanel";
-            this.listPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnSearchPanelPaint);
+            this.resultsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.resultsPanel.Controls.Add(this.resultList);
+            this.resultsPanel.Controls.Add(this.resultsToolStrip);
+            this.resultsPanel.Name = "resultsPanel";
+            this.resultsPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnSearchPanelPaint);
             // 
-            // mainToolStrip
+            // resultsToolStrip
             // 
-            this.mainToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.countLabel,
-            this.exportButton});
-            this.mainToolStrip.Name = "mainToolStrip";
-            this.mainToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked);
+            this.resultsToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.resultCountLabel,
+            this.closeResultsButton});
+            this.resultsToolStrip.Name = "resultsToolStrip";
+            this.resultsToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked);
             // 
-            // countLabel
+            // resultCountLabel
             // 
-            this.countLabel.Name = "countLabel";
+            this.resultCountLabel.Name = "resultCountLabel";
             // 
-            // exportButton
+            // closeResultsButton
             // 
-            this.exportButton.Text = "Close";
-            this.exportButton.Name = "exportButton";
-            this.exportButton.Click += new System.EventHandler(this.HideResultPanel);
+            this.closeResultsButton.Text = "Close";
+            this.closeResultsButton.Name = "closeResultsButton";
+            this.closeResultsButton.Click += new System.EventHandler(this.HideResultPanel);
             // 
-            // fileList
+            // resultList
             // 
-            this.fileList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fileList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.resultList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.resultList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.titleColumn,
-            this.urlColumn,
+            this.authorColumn,
             this.dateColumn,
-            this.tagColumn,
-            this.sizeColumn,
-            this.statusColumn});
-            this.fileList.FullRowSelect = true;
-            this.fileList.View = System.Windows.Forms.View.Details;
-            this.fileList.Name = "fileList";
-            this.fileList.SelectedIndexChanged += new System.EventHandler(this.SelectTreeNodeForItem);
+            this.addedColumn,
+            this.typeColumn,
+            this.sourceColumn});
+            this.resultList.FullRowSelect = true;
+            this.resultList.View = System.Windows.Forms.View.Details;
+            this.resultList.Name = "resultList";
+            this.resultList.SelectedIndexChanged += new System.EventHandler(this.SelectTreeNodeForItem);
             // 
             // titleColumn
             // 
             this.titleColumn.Text = "Name";
             this.titleColumn.Name = "titleColumn";
             // 
-            // urlColumn
+            // authorColumn
             // 
-            this.urlColumn.Text = "Author";
-            this.urlColumn.Name = "urlColumn";
+            this.authorColumn.Text = "Author";
+            this.authorColumn.Name = "authorColumn";
             // 
             // dateColumn
             // 
             this.dateColumn.Text = "Date";
             this.dateColumn.Name = "dateColumn";
             // 
-            // tagColumn
+            // addedColumn
             // 
-            this.tagColumn.Text = "Added";
-            this.tagColumn.Name = "tagColumn";
+            this.addedColumn.Text = "Added";
+            this.addedColumn.Name = "addedColumn";
             // 
-            // sizeColumn
+            // typeColumn
             // 
-            this.sizeColumn.Text = "Type";
-            this.sizeColumn.Name = "sizeColumn";
+            this.typeColumn.Text = "Type";
+            this.typeColumn.Name = "typeColumn";
             // 
-            // statusColumn
+            // sourceColumn
             // 
-            this.statusColumn.Text = "Source";
-            this.statusColumn.Name = "statusColumn";
+            this.sourceColumn.Text = "Source";
+            this.sourceColumn.Name = "sourceColumn";
             // 
             // contentTabs
             // 
             this.contentTabs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.contentTabs.Size = new System.Drawing.Size(536, 360);
-            this.contentTabs.Controls.Add(this.detailsTab);
-            this.contentTabs.Controls.Add(this.countTab);
+            this.contentTabs.Controls.Add(this.noteTab);
+            this.contentTabs.Controls.Add(this.filesTab);
             this.contentTabs.Name = "contentTabs";
             // 
-            // detailsTab
+            // noteTab
             // 
-            this.detailsTab.Text = "Note";
-            this.detailsTab.Controls.Add(this.editorSplitter);
-            this.detailsTab.Name = "detailsTab";
+            this.noteTab.Text = "Note";
+            this.noteTab.Controls.Add(this.editorSplitter);
+            this.noteTab.Name = "noteTab";
             // 
-            // countTab
+            // filesTab
             // 
-            this.countTab.Text = "Files";
-            this.countTab.Controls.Add(this.mainSplitter2);
-            this.countTab.Controls.Add(this.statusToolStrip);
-            this.countTab.Name = "countTab";
+            this.filesTab.Text = "Files";
+            this.filesTab.Controls.Add(this.fileSplitter);
+            this.filesTab.Controls.Add(this.fileToolStrip);
+            this.filesTab.Name = "filesTab";
             // 
             // editorSplitter
             // 
@@ -650,36 +650,36 @@ namespace App
             this.editorSplitter.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             this.editorSplitter.Size = new System.Drawing.Size(528, 334);
             this.editorSplitter.SplitterDistance = 240;
-            this.editorSplitter.Panel1.Controls.Add(this.editorPanel2);
-            this.editorSplitter.Panel1.Controls.Add(this.browserPanel);
-            this.editorSplitter.Panel2.Controls.Add(this.editorPanel);
+            this.editorSplitter.Panel1.Controls.Add(this.richTextPanel);
+            this.editorSplitter.Panel1.Controls.Add(this.htmlPanel);
+            this.editorSplitter.Panel2.Controls.Add(this.infoPanel);
             this.editorSplitter.Name = "editorSplitter";
             // 
-            // editorPanel2
+            // richTextPanel
             // 
-            this.editorPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.editorPanel2.Controls.Add(this.noteEditor);
-            this.editorPanel2.Controls.Add(this.browserToolStrip);
-            this.editorPanel2.Name = "editorPanel2";
+            this.richTextPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.richTextPanel.Controls.Add(this.noteEditor);
+            this.richTextPanel.Controls.Add(this.formatToolStrip);
+            this.richTextPanel.Name = "richTextPanel";
             // 
-            // browserToolStrip
+            // formatToolStrip
             // 
-            this.browserToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.addressComboBox,
+            this.formatToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fontNameBox,
             this.fontSizeBox,
-            this.boldButton2,
-            this.italicButton2,
+            this.boldButton,
+            this.italicButton,
             this.underlineButton,
-            this.saveButton,
-            this.previousPageButton,
-            this.nextPageButton,
-            this.bookmarksSplitButton});
-            this.browserToolStrip.Name = "browserToolStrip";
+            this.alignLeftButton,
+            this.editorUndoButton,
+            this.editorRedoButton,
+            this.exportSplitButton});
+            this.formatToolStrip.Name = "formatToolStrip";
             // 
-            // addressComboBox
+            // fontNameBox
             // 
-            this.addressComboBox.Name = "addressComboBox";
-            this.addressComboBox.SelectedIndexChanged += new System.EventHandler(this.ApplyFontFamily);
+            this.fontNameBox.Name = "fontNameBox";
+            this.fontNameBox.SelectedIndexChanged += new System.EventHandler(this.ApplyFontFamily);
             // 
             // fontSizeBox
             // 
@@ -688,17 +688,17 @@ namespace App
             this.fontSizeBox.Name = "fontSizeBox";
             this.fontSizeBox.SelectedIndexChanged += new System.EventHandler(this.ApplyFontSize);
             // 
-            // boldButton2
+            // boldButton
             // 
-            this.boldButton2.Text = "B";
-            this.boldButton2.Name = "boldButton2";
-            this.boldButton2.Click += new System.EventHandler(this.ToggleBold);
+            this.boldButton.Text = "B";
+            this.boldButton.Name = "boldButton";
+            this.boldButton.Click += new System.EventHandler(this.ToggleBold);
             // 
-            // italicButton2
+            // italicButton
             // 
-            this.italicButton2.Text = "I";
-            this.italicButton2.Name = "italicButton2";
-            this.italicButton2.Click += new System.EventHandler(this.ToggleItalic);
+            this.italicButton.Text = "I";
+            this.italicButton.Name = "italicButton";
+            this.italicButton.Click += new System.EventHandler(this.ToggleItalic);
             // 
             // underlineButton
             // 
@@ -706,63 +706,63 @@ namespace App
             this.underlineButton.Name = "underlineButton";
             this.underlineButton.Click += new System.EventHandler(this.ToggleUnderline);
             // 
-            // saveButton
+            // alignLeftButton
             // 
-            this.saveButton.Text = "Left";
-            this.saveButton.Name = "saveButton";
-            this.saveButton.Click += new System.EventHandler(this.OnAlignLeftClick);
+            this.alignLeftButton.Text = "Left";
+            this.alignLeftButton.Name = "alignLeftButton";
+            this.alignLeftButton.Click += new System.EventHandler(this.OnAlignLeftClick);
             // 
-            // previousPageButton
+            // editorUndoButton
             // 
-            this.previousPageButton.Text = "Undo";
-            this.previousPageButton.Name = "previousPageButton";
-            this.previousPageButton.Click += new System.EventHandler(this.OnUndoClick);
+            this.editorUndoButton.Text = "Undo";
+            this.editorUndoButton.Name = "editorUndoButton";
+            this.editorUndoButton.Click += new System.EventHandler(this.OnUndoClick);
             // 
-            // nextPageButton
+            // editorRedoButton
             // 
-            this.nextPageButton.Text = "Redo";
-            this.nextPageButton.Name = "nextPageButton";
-            this.nextPageButton.Click += new System.EventHandler(this.OnRedoClick);
+            this.editorRedoButton.Text = "Redo";
+            this.editorRedoButton.Name = "editorRedoButton";
+            this.editorRedoButton.Click += new System.EventHandler(this.OnRedoClick);
             // 
-            // bookmarksSplitButton
+            // exportSplitButton
             // 
-            this.bookmarksSplitButton.Text = "Export";
-            this.bookmarksSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bookmarkAddMenu,
-            this.bookmarkRemoveMenu});
-            this.bookmarksSplitButton.Name = "bookmarksSplitButton";
-            this.bookmarksSplitButton.ButtonClick += new System.EventHandler(this.ExportMenuClick);
+            this.exportSplitButton.Text = "Export";
+            this.exportSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exportTxtMenu,
+            this.exportRtfMenu});
+            this.exportSplitButton.Name = "exportSplitButton";
+            this.exportSplitButton.ButtonClick += new System.EventHandler(this.ExportMenuClick);
             // 
-            // bookmarkAddMenu
+            // exportTxtMenu
             // 
-            this.bookmarkAddMenu.Text = StringDecoder.DecodeString("Wźɵ");
-            this.bookmarkAddMenu.Name = "bookmarkAddMenu";
-            this.bookmarkAddMenu.Click += new System.EventHandler(this.ExportNote);
+            this.exportTxtMenu.Text = StringDecoder.DecodeString("Wźɵ");
+            this.exportTxtMenu.Name = "exportTxtMenu";
+            this.exportTxtMenu.Click += new System.EventHandler(this.ExportNote);
             // 
-            // bookmarkRemoveMenu
+            // exportRtfMenu
             // 
-            this.bookmarkRemoveMenu.Text = StringDecoder.DecodeString("QŶɧ");
-            this.bookmarkRemoveMenu.Name = "bookmarkRemoveMenu";
-            this.bookmarkRemoveMenu.Click += new System.EventHandler(this.ExportNote);
+            this.exportRtfMenu.Text = StringDecoder.DecodeString("QŶɧ");
+            this.exportRtfMenu.Name = "exportRtfMenu";
+            this.exportRtfMenu.Click += new System.EventHandler(this.ExportNote);
             // 
             // noteEditor
             // 
             this.noteEditor.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.noteEditor.ContextMenuStrip = this.tabContextMenu;
+            this.noteEditor.ContextMenuStrip = this.editorContextMenu;
             this.noteEditor.Name = "noteEditor";
             this.noteEditor.ModifiedChanged += new System.EventHandler(this.OnEditorModified);
             this.noteEditor.TextChanged += new System.EventHandler(this.DoNothing);
             // 
-            // tabContextMenu
+            // editorContextMenu
             // 
-            this.tabContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.editorContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.copyMenuItem,
             this.cutMenuItem,
             this.pasteMenuItem,
-            this.tabDuplicateMenu,
-            this.tabPinMenu,
-            this.deleteMenuItem});
-            this.tabContextMenu.Name = "tabContextMenu";
+            this.selectAllMenuItem,
+            this.copyAllMenuItem,
+            this.selectionAsNameMenuItem});
+            this.editorContextMenu.Name = "editorContextMenu";
             // 
             // copyMenuItem
             // 
@@ -782,40 +782,40 @@ namespace App
             this.pasteMenuItem.Name = "pasteMenuItem";
             this.pasteMenuItem.Click += new System.EventHandler(this.PasteText);
             // 
-            // tabDuplicateMenu
+            // selectAllMenuItem
             // 
-            this.tabDuplicateMenu.Text = "Select all";
-            this.tabDuplicateMenu.Name = "tabDuplicateMenu";
-            this.tabDuplicateMenu.Click += new System.EventHandler(this.SelectAllText);
+            this.selectAllMenuItem.Text = "Select all";
+            this.selectAllMenuItem.Name = "selectAllMenuItem";
+            this.selectAllMenuItem.Click += new System.EventHandler(this.SelectAllText);
             // 
-            // tabPinMenu
+            // copyAllMenuItem
             // 
-            this.tabPinMenu.Text = "Copy all";
-            this.tabPinMenu.Name = "tabPinMenu";
-            this.tabPinMenu.Click += new System.EventHandler(this.CopyAllText);
+            this.copyAllMenuItem.Text = "Copy all";
+            this.copyAllMenuItem.Name = "copyAllMenuItem";
+            this.copyAllMenuItem.Click += new System.EventHandler(this.CopyAllText);
             // 
-            // deleteMenuItem
+            // selectionAsNameMenuItem
             // 
-            this.deleteMenuItem.Text = "Selection as name";
-            this.deleteMenuItem.Name = "deleteMenuItem";
-            this.deleteMenuItem.Click += new System.EventHandler(this.ApplySelectedTextToNode);
+            this.selectionAsNameMenuItem.Text = "Selection as name";
+            this.selectionAsNameMenuItem.Name = "selectionAsNameMenuItem";
+            this.selectionAsNameMenuItem.Click += new System.EventHandler(this.ApplySelectedTextToNode);
             // 
-            // browserPanel
+            // htmlPanel
             // 
-            this.browserPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.browserPanel.Visible = false;
-            this.browserPanel.Controls.Add(this.previewBrowser);
-            this.browserPanel.Controls.Add(this.plainTextBox);
-            this.browserPanel.Controls.Add(this.syncToolStrip);
-            this.browserPanel.Name = "browserPanel";
+            this.htmlPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htmlPanel.Visible = false;
+            this.htmlPanel.Controls.Add(this.previewBrowser);
+            this.htmlPanel.Controls.Add(this.htmlSourceBox);
+            this.htmlPanel.Controls.Add(this.htmlToolStrip);
+            this.htmlPanel.Name = "htmlPanel";
             // 
-            // syncToolStrip
+            // htmlToolStrip
             // 
-            this.syncToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.htmlToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.htmlViewButton,
-            this.undoButton});
-            this.syncToolStrip.Name = "syncToolStrip";
-            this.syncToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked2);
+            this.backButton});
+            this.htmlToolStrip.Name = "htmlToolStrip";
+            this.htmlToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked2);
             // 
             // htmlViewButton
             // 
@@ -823,62 +823,62 @@ namespace App
             this.htmlViewButton.Name = "htmlViewButton";
             this.htmlViewButton.Click += new System.EventHandler(this.ToggleHtmlView);
             // 
-            // undoButton
+            // backButton
             // 
-            this.undoButton.Text = "Back";
-            this.undoButton.Name = "undoButton";
-            this.undoButton.Click += new System.EventHandler(this.NavigateBack);
+            this.backButton.Text = "Back";
+            this.backButton.Name = "backButton";
+            this.backButton.Click += new System.EventHandler(this.NavigateBack);
             // 
             // previewBrowser
             // 
             this.previewBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.previewBrowser.Name = "previewBrowser";
             // 
-            // plainTextBox
+            // htmlSourceBox
             // 
-            this.plainTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.plainTextBox.Multiline = true;
-            this.plainTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.plainTextBox.Visible = false;
-            this.plainTextBox.Name = "plainTextBox";
+            this.htmlSourceBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htmlSourceBox.Multiline = true;
+            this.htmlSourceBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.htmlSourceBox.Visible = false;
+            this.htmlSourceBox.Name = "htmlSourceBox";
             // 
-            // editorPanel
+            // infoPanel
             // 
-            this.editorPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.editorPanel.AutoScroll = true;
-            this.editorPanel.Controls.Add(this.nameLabel);
-            this.editorPanel.Controls.Add(this.bodyBox);
-            this.editorPanel.Controls.Add(this.dateLabel);
-            this.editorPanel.Controls.Add(this.createdBox);
-            this.editorPanel.Controls.Add(this.datePicker);
-            this.editorPanel.Controls.Add(this.urlLabel);
-            this.editorPanel.Controls.Add(this.keyBox);
-            this.editorPanel.Controls.Add(this.applyButton);
-            this.editorPanel.Controls.Add(this.tagLabel);
-            this.editorPanel.Controls.Add(this.authorBox);
-            this.editorPanel.Controls.Add(this.filterLabel);
-            this.editorPanel.Controls.Add(this.categoryBox);
-            this.editorPanel.Controls.Add(this.sortLabel);
-            this.editorPanel.Controls.Add(this.extraBox);
-            this.editorPanel.Controls.Add(this.nameTextBox);
-            this.editorPanel.Controls.Add(this.statusLabel);
-            this.editorPanel.Controls.Add(this.emptyStateLabel);
-            this.editorPanel.Controls.Add(this.versionLabel);
-            this.editorPanel.Name = "editorPanel";
+            this.infoPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.infoPanel.AutoScroll = true;
+            this.infoPanel.Controls.Add(this.addedLabel);
+            this.infoPanel.Controls.Add(this.addedBox);
+            this.infoPanel.Controls.Add(this.dateLabel);
+            this.infoPanel.Controls.Add(this.dateBox);
+            this.infoPanel.Controls.Add(this.datePicker);
+            this.infoPanel.Controls.Add(this.urlLabel);
+            this.infoPanel.Controls.Add(this.urlBox);
+            this.infoPanel.Controls.Add(this.openUrlButton);
+            this.infoPanel.Controls.Add(this.authorLabel);
+            this.infoPanel.Controls.Add(this.authorBox);
+            this.infoPanel.Controls.Add(this.typeLabel);
+            this.infoPanel.Controls.Add(this.typeBox);
+            this.infoPanel.Controls.Add(this.keywordsLabel);
+            this.infoPanel.Controls.Add(this.extraBox);
+            this.infoPanel.Controls.Add(this.nameTextBox);
+            this.infoPanel.Controls.Add(this.statusLabel);
+            this.infoPanel.Controls.Add(this.contentLengthLabel);
+            this.infoPanel.Controls.Add(this.versionLabel);
+            this.infoPanel.Name = "infoPanel";
             // 
-            // nameLabel
+            // addedLabel
             // 
-            this.nameLabel.Location = new System.Drawing.Point(8, 11);
-            this.nameLabel.AutoSize = true;
-            this.nameLabel.Text = "Added";
-            this.nameLabel.Name = "nameLabel";
+            this.addedLabel.Location = new System.Drawing.Point(8, 11);
+            this.addedLabel.AutoSize = true;
+            this.addedLabel.Text = "Added";
+            this.addedLabel.Name = "addedLabel";
             // 
-            // bodyBox
+            // addedBox
             // 
-            this.bodyBox.Location = new System.Drawing.Point(72, 8);
-            this.bodyBox.Size = new System.Drawing.Size(150, 21);
-            this.bodyBox.ReadOnly = true;
-            this.bodyBox.Name = "bodyBox";
+            this.addedBox.Location = new System.Drawing.Point(72, 8);
+            this.addedBox.Size = new System.Drawing.Size(150, 21);
+            this.addedBox.ReadOnly = true;
+            this.addedBox.Name = "addedBox";
             // 
             // dateLabel
             // 
@@ -887,11 +887,11 @@ namespace App
             this.dateLabel.Text = "Date";
             this.dateLabel.Name = "dateLabel";
             // 
-            // createdBox
+            // dateBox
             // 
-            this.createdBox.Location = new System.Drawing.Point(72, 34);
-            this.createdBox.Size = new System.Drawing.Size(150, 21);
-            this.createdBox.Name = "createdBox";
+            this.dateBox.Location = new System.Drawing.Point(72, 34);
+            this.dateBox.Size = new System.Drawing.Size(150, 21);
+            this.dateBox.Name = "dateBox";
             // 
             // datePicker
             // 
@@ -907,26 +907,26 @@ namespace App
             this.urlLabel.Text = "Source";
             this.urlLabel.Name = "urlLabel";
             // 
-            // keyBox
+            // urlBox
             // 
-            this.keyBox.Location = new System.Drawing.Point(72, 86);
-            this.keyBox.Size = new System.Drawing.Size(150, 21);
-            this.keyBox.Name = "keyBox";
+            this.urlBox.Location = new System.Drawing.Point(72, 86);
+            this.urlBox.Size = new System.Drawing.Size(150, 21);
+            this.urlBox.Name = "urlBox";
             // 
-            // applyButton
+            // openUrlButton
             // 
-            this.applyButton.Location = new System.Drawing.Point(226, 86);
-            this.applyButton.Size = new System.Drawing.Size(40, 21);
-            this.applyButton.Text = "Go";
-            this.applyButton.Name = "applyButton";
-            this.applyButton.Click += new System.EventHandler(this.OpenLink);
+            this.openUrlButton.Location = new System.Drawing.Point(226, 86);
+            this.openUrlButton.Size = new System.Drawing.Size(40, 21);
+            this.openUrlButton.Text = "Go";
+            this.openUrlButton.Name = "openUrlButton";
+            this.openUrlButton.Click += new System.EventHandler(this.OpenLink);
             // 
-            // tagLabel
+            // authorLabel
             // 
-            this.tagLabel.Location = new System.Drawing.Point(8, 115);
-            this.tagLabel.AutoSize = true;
-            this.tagLabel.Text = "Author";
-            this.tagLabel.Name = "tagLabel";
+            this.authorLabel.Location = new System.Drawing.Point(8, 115);
+            this.authorLabel.AutoSize = true;
+            this.authorLabel.Text = "Author";
+            this.authorLabel.Name = "authorLabel";
             // 
             // authorBox
             // 
@@ -934,31 +934,31 @@ namespace App
             this.authorBox.Size = new System.Drawing.Size(150, 21);
             this.authorBox.Name = "authorBox";
             // 
-            // filterLabel
+            // typeLabel
             // 
-            this.filterLabel.Location = new System.Drawing.Point(8, 141);
-            this.filterLabel.AutoSize = true;
-            this.filterLabel.Text = "Type";
-            this.filterLabel.Name = "filterLabel";
+            this.typeLabel.Location = new System.Drawing.Point(8, 141);
+            this.typeLabel.AutoSize = true;
+            this.typeLabel.Text = "Type";
+            this.typeLabel.Name = "typeLabel";
             // 
-            // categoryBox
+            // typeBox
             // 
-            this.categoryBox.Location = new System.Drawing.Point(72, 138);
-            this.categoryBox.Size = new System.Drawing.Size(150, 21);
-            this.categoryBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.categoryBox.Items.AddRange(new object[] {
+            this.typeBox.Location = new System.Drawing.Point(72, 138);
+            this.typeBox.Size = new System.Drawing.Size(150, 21);
+            this.typeBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.typeBox.Items.AddRange(new object[] {
             StringDecoder.DecodeString("寏撅攭"),
             StringDecoder.DecodeString("斅昭"),
             StringDecoder.DecodeString("Lŷɯͭ")});
-            this.categoryBox.Name = "categoryBox";
-            this.categoryBox.SelectedIndexChanged += new System.EventHandler(this.ShowSelectedPanel);
+            this.typeBox.Name = "typeBox";
+            this.typeBox.SelectedIndexChanged += new System.EventHandler(this.ShowSelectedPanel);
             // 
-            // sortLabel
+            // keywordsLabel
             // 
-            this.sortLabel.Location = new System.Drawing.Point(8, 167);
-            this.sortLabel.AutoSize = true;
-            this.sortLabel.Text = "Keywords";
-            this.sortLabel.Name = "sortLabel";
+            this.keywordsLabel.Location = new System.Drawing.Point(8, 167);
+            this.keywordsLabel.AutoSize = true;
+            this.keywordsLabel.Text = "Keywords";
+            this.keywordsLabel.Name = "keywordsLabel";
             // 
             // extraBox
             // 
@@ -980,12 +980,12 @@ namespace App
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Click += new System.EventHandler(this.OnPlaceholderClick);
             // 
-            // emptyStateLabel
+            // contentLengthLabel
             // 
-            this.emptyStateLabel.Location = new System.Drawing.Point(80, 276);
-            this.emptyStateLabel.AutoSize = true;
-            this.emptyStateLabel.Name = "emptyStateLabel";
-            this.emptyStateLabel.Click += new System.EventHandler(this.OnBlankClick1);
+            this.contentLengthLabel.Location = new System.Drawing.Point(80, 276);
+            this.contentLengthLabel.AutoSize = true;
+            this.contentLengthLabel.Name = "contentLengthLabel";
+            this.contentLengthLabel.Click += new System.EventHandler(this.OnBlankClick1);
             // 
             // versionLabel
             // 
@@ -994,288 +994,288 @@ namespace App
             this.versionLabel.Name = "versionLabel";
             this.versionLabel.Click += new System.EventHandler(this.OnBlankClick2);
             // 
-            // mainSplitter2
+            // fileSplitter
             // 
-            this.mainSplitter2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.mainSplitter2.Size = new System.Drawing.Size(600, 400);
-            this.mainSplitter2.SplitterDistance = 400;
-            this.mainSplitter2.Panel1.Controls.Add(this.fileList2);
-            this.mainSplitter2.Panel2.Controls.Add(this.previewPanel);
-            this.mainSplitter2.Name = "mainSplitter2";
-            this.mainSplitter2.DoubleClick += new System.EventHandler(this.OnListItemChanged);
+            this.fileSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fileSplitter.Size = new System.Drawing.Size(600, 400);
+            this.fileSplitter.SplitterDistance = 400;
+            this.fileSplitter.Panel1.Controls.Add(this.fileList);
+            this.fileSplitter.Panel2.Controls.Add(this.previewPanel);
+            this.fileSplitter.Name = "fileSplitter";
+            this.fileSplitter.DoubleClick += new System.EventHandler(this.OnListItemChanged);
             // 
-            // statusToolStrip
+            // fileToolStrip
             // 
-            this.statusToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.newButton,
+            this.fileToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.importFileButton,
+            this.openFileButton,
+            this.deleteFileButton,
+            this.exportFileButton,
+            this.fileNoteButton,
+            this.splitOrientationButton,
+            this.previewFileButton,
+            this.refreshFilesButton,
+            this.renameFileButton,
+            this.doubleClickDropDownButton,
             this.openButton,
-            this.homeButton,
-            this.goButton,
-            this.centerButton,
-            this.rotateButton,
-            this.printButton,
-            this.previewButton,
-            this.settingsButton,
-            this.profileDropDownButton,
-            this.zoomInButton,
-            this.zoomOutButton,
-            this.fitButton,
-            this.helpButton,
-            this.aboutButton,
-            this.pageRefreshButton});
-            this.statusToolStrip.Name = "statusToolStrip";
-            // 
-            // zoomInButton
-            // 
-            this.zoomInButton.Text = "Open";
-            this.zoomInButton.Name = "zoomInButton";
-            this.zoomInButton.Click += new System.EventHandler(this.OnOpenClick);
-            // 
-            // zoomOutButton
-            // 
-            this.zoomOutButton.Text = "Import";
-            this.zoomOutButton.Name = "zoomOutButton";
-            this.zoomOutButton.Click += new System.EventHandler(this.OnImportClick);
-            // 
-            // fitButton
-            // 
-            this.fitButton.Text = "Delete";
-            this.fitButton.Name = "fitButton";
-            this.fitButton.Click += new System.EventHandler(this.OnDeleteFilesClick);
-            // 
-            // helpButton
-            // 
-            this.helpButton.Text = "Export";
-            this.helpButton.Name = "helpButton";
-            this.helpButton.Click += new System.EventHandler(this.OnExportClick);
-            // 
-            // aboutButton
-            // 
-            this.aboutButton.Text = "Note";
-            this.aboutButton.Name = "aboutButton";
-            this.aboutButton.Click += new System.EventHandler(this.OnRenameClick);
-            // 
-            // pageRefreshButton
-            // 
-            this.pageRefreshButton.Text = "Open";
-            this.pageRefreshButton.Name = "pageRefreshButton";
-            this.pageRefreshButton.Click += new System.EventHandler(this.OnOpenItemClick);
-            // 
-            // newButton
-            // 
-            this.newButton.Text = "Import";
-            this.newButton.Name = "newButton";
-            this.newButton.Click += new System.EventHandler(this.ImportFiles);
+            this.importButton,
+            this.deleteFilesButton,
+            this.exportButton,
+            this.noteButton,
+            this.openItemButton});
+            this.fileToolStrip.Name = "fileToolStrip";
             // 
             // openButton
             // 
             this.openButton.Text = "Open";
             this.openButton.Name = "openButton";
-            this.openButton.Click += new System.EventHandler(this.OpenSelectedFile);
+            this.openButton.Click += new System.EventHandler(this.OnOpenClick);
             // 
-            // homeButton
+            // importButton
             // 
-            this.homeButton.Text = "Delete";
-            this.homeButton.Name = "homeButton";
-            this.homeButton.Click += new System.EventHandler(this.DeleteSelectedFiles);
+            this.importButton.Text = "Import";
+            this.importButton.Name = "importButton";
+            this.importButton.Click += new System.EventHandler(this.OnImportClick);
             // 
-            // goButton
+            // deleteFilesButton
             // 
-            this.goButton.Text = "Export";
-            this.goButton.Name = "goButton";
-            this.goButton.Click += new System.EventHandler(this.ExportSelectedFile);
+            this.deleteFilesButton.Text = "Delete";
+            this.deleteFilesButton.Name = "deleteFilesButton";
+            this.deleteFilesButton.Click += new System.EventHandler(this.OnDeleteFilesClick);
             // 
-            // centerButton
+            // exportButton
             // 
-            this.centerButton.Text = "Note";
-            this.centerButton.Name = "centerButton";
-            this.centerButton.Click += new System.EventHandler(this.RenameSelectedFile);
+            this.exportButton.Text = "Export";
+            this.exportButton.Name = "exportButton";
+            this.exportButton.Click += new System.EventHandler(this.OnExportClick);
             // 
-            // rotateButton
+            // noteButton
             // 
-            this.rotateButton.Text = "Split";
-            this.rotateButton.Name = "rotateButton";
-            this.rotateButton.Click += new System.EventHandler(this.ToggleSplitOrientation);
+            this.noteButton.Text = "Note";
+            this.noteButton.Name = "noteButton";
+            this.noteButton.Click += new System.EventHandler(this.OnRenameClick);
             // 
-            // printButton
+            // openItemButton
             // 
-            this.printButton.Text = "Preview";
-            this.printButton.Name = "printButton";
-            this.printButton.Click += new System.EventHandler(this.OnPreviewClick);
+            this.openItemButton.Text = "Open";
+            this.openItemButton.Name = "openItemButton";
+            this.openItemButton.Click += new System.EventHandler(this.OnOpenItemClick);
             // 
-            // previewButton
+            // importFileButton
             // 
-            this.previewButton.Text = "Refresh";
-            this.previewButton.Name = "previewButton";
-            this.previewButton.Click += new System.EventHandler(this.OnReloadClick);
+            this.importFileButton.Text = "Import";
+            this.importFileButton.Name = "importFileButton";
+            this.importFileButton.Click += new System.EventHandler(this.ImportFiles);
             // 
-            // settingsButton
+            // openFileButton
             // 
-            this.settingsButton.Text = "Rename";
-            this.settingsButton.Name = "settingsButton";
-            this.settingsButton.Click += new System.EventHandler(this.BeginKeyEdit);
+            this.openFileButton.Text = "Open";
+            this.openFileButton.Name = "openFileButton";
+            this.openFileButton.Click += new System.EventHandler(this.OpenSelectedFile);
             // 
-            // profileDropDownButton
+            // deleteFileButton
             // 
-            this.profileDropDownButton.Text = "Double click";
-            this.profileDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.profileLoginMenu,
-            this.largeIconsItem});
-            this.profileDropDownButton.Name = "profileDropDownButton";
+            this.deleteFileButton.Text = "Delete";
+            this.deleteFileButton.Name = "deleteFileButton";
+            this.deleteFileButton.Click += new System.EventHandler(this.DeleteSelectedFiles);
             // 
-            // profileLoginMenu
+            // exportFileButton
             // 
-            this.profileLoginMenu.Text = "Open";
-            this.profileLoginMenu.Checked = true;
-            this.profileLoginMenu.Name = "profileLoginMenu";
-            this.profileLoginMenu.Click += new System.EventHandler(this.SelectSmallIcons);
+            this.exportFileButton.Text = "Export";
+            this.exportFileButton.Name = "exportFileButton";
+            this.exportFileButton.Click += new System.EventHandler(this.ExportSelectedFile);
             // 
-            // largeIconsItem
+            // fileNoteButton
             // 
-            this.largeIconsItem.Text = "Preview";
-            this.largeIconsItem.Name = "largeIconsItem";
-            this.largeIconsItem.Click += new System.EventHandler(this.SelectLargeIcons);
+            this.fileNoteButton.Text = "Note";
+            this.fileNoteButton.Name = "fileNoteButton";
+            this.fileNoteButton.Click += new System.EventHandler(this.RenameSelectedFile);
             // 
-            // fileList2
+            // splitOrientationButton
             // 
-            this.fileList2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fileList2.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.secondaryNameColumn,
-            this.secondaryTypeColumn,
-            this.secondarySizeColumn,
-            this.treeNameColumn,
-            this.treeCountColumn,
-            this.secondaryDateColumn});
-            this.fileList2.ContextMenuStrip = this.secondaryContextMenu;
-            this.fileList2.FullRowSelect = true;
-            this.fileList2.LargeImageList = this.iconList;
-            this.fileList2.SmallImageList = this.iconList;
-            this.fileList2.View = System.Windows.Forms.View.Details;
-            this.fileList2.Name = "fileList2";
-            this.fileList2.SelectedIndexChanged += new System.EventHandler(this.PreviewSelectedImage);
-            this.fileList2.SelectedIndexChanged += new System.EventHandler(this.OnFileListChanged);
-            this.fileList2.DoubleClick += new System.EventHandler(this.ToggleSmallIcons);
-            this.fileList2.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.FinishKeyEdit);
+            this.splitOrientationButton.Text = "Split";
+            this.splitOrientationButton.Name = "splitOrientationButton";
+            this.splitOrientationButton.Click += new System.EventHandler(this.ToggleSplitOrientation);
             // 
-            // secondaryNameColumn
+            // previewFileButton
             // 
-            this.secondaryNameColumn.Text = "Name";
-            this.secondaryNameColumn.Name = "secondaryNameColumn";
+            this.previewFileButton.Text = "Preview";
+            this.previewFileButton.Name = "previewFileButton";
+            this.previewFileButton.Click += new System.EventHandler(this.OnPreviewClick);
             // 
-            // secondaryTypeColumn
+            // refreshFilesButton
             // 
-            this.secondaryTypeColumn.Text = "Type";
-            this.secondaryTypeColumn.Name = "secondaryTypeColumn";
+            this.refreshFilesButton.Text = "Refresh";
+            this.refreshFilesButton.Name = "refreshFilesButton";
+            this.refreshFilesButton.Click += new System.EventHandler(this.OnReloadClick);
             // 
-            // secondarySizeColumn
+            // renameFileButton
             // 
-            this.secondarySizeColumn.Text = "Size";
-            this.secondarySizeColumn.Name = "secondarySizeColumn";
+            this.renameFileButton.Text = "Rename";
+            this.renameFileButton.Name = "renameFileButton";
+            this.renameFileButton.Click += new System.EventHandler(this.BeginKeyEdit);
             // 
-            // treeNameColumn
+            // doubleClickDropDownButton
             // 
-            this.treeNameColumn.Text = "Zipped";
-            this.treeNameColumn.Name = "treeNameColumn";
+            this.doubleClickDropDownButton.Text = "Double click";
+            this.doubleClickDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.doubleClickOpensMenu,
+            this.doubleClickPreviewsMenu});
+            this.doubleClickDropDownButton.Name = "doubleClickDropDownButton";
             // 
-            // treeCountColumn
+            // doubleClickOpensMenu
             // 
-            this.treeCountColumn.Text = "Saved";
-            this.treeCountColumn.Name = "treeCountColumn";
+            this.doubleClickOpensMenu.Text = "Open";
+            this.doubleClickOpensMenu.Checked = true;
+            this.doubleClickOpensMenu.Name = "doubleClickOpensMenu";
+            this.doubleClickOpensMenu.Click += new System.EventHandler(this.SelectSmallIcons);
             // 
-            // secondaryDateColumn
+            // doubleClickPreviewsMenu
             // 
-            this.secondaryDateColumn.Text = "Note";
-            this.secondaryDateColumn.Name = "secondaryDateColumn";
+            this.doubleClickPreviewsMenu.Text = "Preview";
+            this.doubleClickPreviewsMenu.Name = "doubleClickPreviewsMenu";
+            this.doubleClickPreviewsMenu.Click += new System.EventHandler(this.SelectLargeIcons);
             // 
-            // secondaryContextMenu
+            // fileList
             // 
-            this.secondaryContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.footerInfoMenu,
-            this.secondaryCutMenu,
-            this.secondaryPasteMenu,
-            this.secondaryDeleteMenu,
-            this.secondaryPropertiesMenu,
-            this.editMenu,
-            this.sortMenu,
-            this.fileMenu,
-            this.recentOpenMenu,
-            this.exportHtmlMenu});
-            this.secondaryContextMenu.Name = "secondaryContextMenu";
+            this.fileList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fileList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.fileNameColumn,
+            this.fileTypeColumn,
+            this.fileSizeColumn,
+            this.zippedSizeColumn,
+            this.savedColumn,
+            this.fileNoteColumn});
+            this.fileList.ContextMenuStrip = this.fileContextMenu;
+            this.fileList.FullRowSelect = true;
+            this.fileList.LargeImageList = this.iconList;
+            this.fileList.SmallImageList = this.iconList;
+            this.fileList.View = System.Windows.Forms.View.Details;
+            this.fileList.Name = "fileList";
+            this.fileList.SelectedIndexChanged += new System.EventHandler(this.PreviewSelectedImage);
+            this.fileList.SelectedIndexChanged += new System.EventHandler(this.OnFileListChanged);
+            this.fileList.DoubleClick += new System.EventHandler(this.ToggleSmallIcons);
+            this.fileList.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.FinishKeyEdit);
             // 
-            // footerInfoMenu
+            // fileNameColumn
             // 
-            this.footerInfoMenu.Text = "Open";
-            this.footerInfoMenu.Name = "footerInfoMenu";
-            this.footerInfoMenu.Click += new System.EventHandler(this.OnViewChanged);
+            this.fileNameColumn.Text = "Name";
+            this.fileNameColumn.Name = "fileNameColumn";
             // 
-            // secondaryCutMenu
+            // fileTypeColumn
             // 
-            this.secondaryCutMenu.Text = "Import";
-            this.secondaryCutMenu.Name = "secondaryCutMenu";
-            this.secondaryCutMenu.Click += new System.EventHandler(this.OnSortChanged);
+            this.fileTypeColumn.Text = "Type";
+            this.fileTypeColumn.Name = "fileTypeColumn";
             // 
-            // secondaryPasteMenu
+            // fileSizeColumn
             // 
-            this.secondaryPasteMenu.Text = "Delete";
-            this.secondaryPasteMenu.Name = "secondaryPasteMenu";
-            this.secondaryPasteMenu.Click += new System.EventHandler(this.OnGroupChanged);
+            this.fileSizeColumn.Text = "Size";
+            this.fileSizeColumn.Name = "fileSizeColumn";
             // 
-            // secondaryDeleteMenu
+            // zippedSizeColumn
             // 
-            this.secondaryDeleteMenu.Text = "Export";
-            this.secondaryDeleteMenu.Name = "secondaryDeleteMenu";
-            this.secondaryDeleteMenu.Click += new System.EventHandler(this.OnFilterChanged);
+            this.zippedSizeColumn.Text = "Zipped";
+            this.zippedSizeColumn.Name = "zippedSizeColumn";
             // 
-            // secondaryPropertiesMenu
+            // savedColumn
             // 
-            this.secondaryPropertiesMenu.Text = "Note";
-            this.secondaryPropertiesMenu.Name = "secondaryPropertiesMenu";
-            this.secondaryPropertiesMenu.Click += new System.EventHandler(this.OnRefreshRequested);
+            this.savedColumn.Text = "Saved";
+            this.savedColumn.Name = "savedColumn";
             // 
-            // editMenu
+            // fileNoteColumn
             // 
-            this.editMenu.Text = "Preview";
-            this.editMenu.Name = "editMenu";
-            this.editMenu.Click += new System.EventHandler(this.OnListLayoutChanged);
+            this.fileNoteColumn.Text = "Note";
+            this.fileNoteColumn.Name = "fileNoteColumn";
             // 
-            // sortMenu
+            // fileContextMenu
             // 
-            this.sortMenu.Text = "Refresh";
-            this.sortMenu.Name = "sortMenu";
-            this.sortMenu.Click += new System.EventHandler(this.OnReloadRequested);
+            this.fileContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileOpenMenu,
+            this.fileImportMenu,
+            this.fileDeleteMenu,
+            this.fileExportMenu,
+            this.fileNoteMenu,
+            this.filePreviewMenu,
+            this.fileRefreshMenu,
+            this.fileRenameMenu,
+            this.fileNameAsNoteNameMenu,
+            this.fileViewMenu});
+            this.fileContextMenu.Name = "fileContextMenu";
             // 
-            // fileMenu
+            // fileOpenMenu
             // 
-            this.fileMenu.Text = "Rename";
-            this.fileMenu.Name = "fileMenu";
-            this.fileMenu.Click += new System.EventHandler(this.OnExportRequested);
+            this.fileOpenMenu.Text = "Open";
+            this.fileOpenMenu.Name = "fileOpenMenu";
+            this.fileOpenMenu.Click += new System.EventHandler(this.OnViewChanged);
             // 
-            // recentOpenMenu
+            // fileImportMenu
             // 
-            this.recentOpenMenu.Text = "File name as note name";
-            this.recentOpenMenu.Name = "recentOpenMenu";
-            this.recentOpenMenu.Click += new System.EventHandler(this.ApplyFileNameToNode);
+            this.fileImportMenu.Text = "Import";
+            this.fileImportMenu.Name = "fileImportMenu";
+            this.fileImportMenu.Click += new System.EventHandler(this.OnSortChanged);
             // 
-            // exportHtmlMenu
+            // fileDeleteMenu
             // 
-            this.exportHtmlMenu.Text = "View";
-            this.exportHtmlMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.exportXmlMenu,
-            this.exportTextMenu,
+            this.fileDeleteMenu.Text = "Delete";
+            this.fileDeleteMenu.Name = "fileDeleteMenu";
+            this.fileDeleteMenu.Click += new System.EventHandler(this.OnGroupChanged);
+            // 
+            // fileExportMenu
+            // 
+            this.fileExportMenu.Text = "Export";
+            this.fileExportMenu.Name = "fileExportMenu";
+            this.fileExportMenu.Click += new System.EventHandler(this.OnFilterChanged);
+            // 
+            // fileNoteMenu
+            // 
+            this.fileNoteMenu.Text = "Note";
+            this.fileNoteMenu.Name = "fileNoteMenu";
+            this.fileNoteMenu.Click += new System.EventHandler(this.OnRefreshRequested);
+            // 
+            // filePreviewMenu
+            // 
+            this.filePreviewMenu.Text = "Preview";
+            this.filePreviewMenu.Name = "filePreviewMenu";
+            this.filePreviewMenu.Click += new System.EventHandler(this.OnListLayoutChanged);
+            // 
+            // fileRefreshMenu
+            // 
+            this.fileRefreshMenu.Text = "Refresh";
+            this.fileRefreshMenu.Name = "fileRefreshMenu";
+            this.fileRefreshMenu.Click += new System.EventHandler(this.OnReloadRequested);
+            // 
+            // fileRenameMenu
+            // 
+            this.fileRenameMenu.Text = "Rename";
+            this.fileRenameMenu.Name = "fileRenameMenu";
+            this.fileRenameMenu.Click += new System.EventHandler(this.OnExportRequested);
+            // 
+            // fileNameAsNoteNameMenu
+            // 
+            this.fileNameAsNoteNameMenu.Text = "File name as note name";
+            this.fileNameAsNoteNameMenu.Name = "fileNameAsNoteNameMenu";
+            this.fileNameAsNoteNameMenu.Click += new System.EventHandler(this.ApplyFileNameToNode);
+            // 
+            // fileViewMenu
+            // 
+            this.fileViewMenu.Text = "View";
+            this.fileViewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.largeIconsMenuItem,
+            this.smallIconsMenuItem,
             this.detailsMenuItem});
-            this.exportHtmlMenu.Name = "exportHtmlMenu";
+            this.fileViewMenu.Name = "fileViewMenu";
             // 
-            // exportXmlMenu
+            // largeIconsMenuItem
             // 
-            this.exportXmlMenu.Text = "Large icons";
-            this.exportXmlMenu.Name = "exportXmlMenu";
-            this.exportXmlMenu.Click += new System.EventHandler(this.SetLargeIconView);
+            this.largeIconsMenuItem.Text = "Large icons";
+            this.largeIconsMenuItem.Name = "largeIconsMenuItem";
+            this.largeIconsMenuItem.Click += new System.EventHandler(this.SetLargeIconView);
             // 
-            // exportTextMenu
+            // smallIconsMenuItem
             // 
-            this.exportTextMenu.Text = "Small icons";
-            this.exportTextMenu.Name = "exportTextMenu";
-            this.exportTextMenu.Click += new System.EventHandler(this.SetSmallIconView);
+            this.smallIconsMenuItem.Text = "Small icons";
+            this.smallIconsMenuItem.Name = "smallIconsMenuItem";
+            this.smallIconsMenuItem.Click += new System.EventHandler(this.SetSmallIconView);
             // 
             // detailsMenuItem
             // 
@@ -1330,15 +1330,15 @@ namespace App
             // 
             this.ClientSize = new System.Drawing.Size(800, 560);
             this.Controls.Add(this.detailSplitter);
-            this.Controls.Add(this.tabToolStrip);
+            this.Controls.Add(this.screenToolStrip);
             this.Name = "Csys01_MarkUp";
             this.Text = "Notes";
             this.editorSplitter.Panel2.SizeChanged += new System.EventHandler(this.OnSplitterMoved);
             this.Activated += new System.EventHandler(this.OnFormActivated);
             this.Resize += new System.EventHandler(this.OnFormResized);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmFormClosing);
-            this.tabToolStrip.ResumeLayout(false);
-            this.tabToolStrip.PerformLayout();
+            this.screenToolStrip.ResumeLayout(false);
+            this.screenToolStrip.PerformLayout();
             this.detailSplitter.Panel1.ResumeLayout(false);
             this.detailSplitter.Panel2.ResumeLayout(false);
             this.detailSplitter.ResumeLayout(false);
@@ -1351,34 +1351,34 @@ namespace App
             this.noteToolStrip.ResumeLayout(false);
             this.noteToolStrip.PerformLayout();
             this.nodeContextMenu.ResumeLayout(false);
-            this.listContextMenu.ResumeLayout(false);
-            this.contextMenu.ResumeLayout(false);
-            this.treeContextMenu.ResumeLayout(false);
-            this.historyToolStrip.ResumeLayout(false);
-            this.historyToolStrip.PerformLayout();
-            this.listPanel.ResumeLayout(false);
-            this.mainToolStrip.ResumeLayout(false);
-            this.mainToolStrip.PerformLayout();
+            this.recycleBinContextMenu.ResumeLayout(false);
+            this.recycledNoteContextMenu.ResumeLayout(false);
+            this.dropContextMenu.ResumeLayout(false);
+            this.labelsToolStrip.ResumeLayout(false);
+            this.labelsToolStrip.PerformLayout();
+            this.resultsPanel.ResumeLayout(false);
+            this.resultsToolStrip.ResumeLayout(false);
+            this.resultsToolStrip.PerformLayout();
             this.contentTabs.ResumeLayout(false);
-            this.detailsTab.ResumeLayout(false);
-            this.countTab.ResumeLayout(false);
+            this.noteTab.ResumeLayout(false);
+            this.filesTab.ResumeLayout(false);
             this.editorSplitter.Panel1.ResumeLayout(false);
             this.editorSplitter.Panel2.ResumeLayout(false);
             this.editorSplitter.ResumeLayout(false);
-            this.editorPanel2.ResumeLayout(false);
-            this.browserToolStrip.ResumeLayout(false);
-            this.browserToolStrip.PerformLayout();
-            this.tabContextMenu.ResumeLayout(false);
-            this.browserPanel.ResumeLayout(false);
-            this.syncToolStrip.ResumeLayout(false);
-            this.syncToolStrip.PerformLayout();
-            this.editorPanel.ResumeLayout(false);
-            this.mainSplitter2.Panel1.ResumeLayout(false);
-            this.mainSplitter2.Panel2.ResumeLayout(false);
-            this.mainSplitter2.ResumeLayout(false);
-            this.statusToolStrip.ResumeLayout(false);
-            this.statusToolStrip.PerformLayout();
-            this.secondaryContextMenu.ResumeLayout(false);
+            this.richTextPanel.ResumeLayout(false);
+            this.formatToolStrip.ResumeLayout(false);
+            this.formatToolStrip.PerformLayout();
+            this.editorContextMenu.ResumeLayout(false);
+            this.htmlPanel.ResumeLayout(false);
+            this.htmlToolStrip.ResumeLayout(false);
+            this.htmlToolStrip.PerformLayout();
+            this.infoPanel.ResumeLayout(false);
+            this.fileSplitter.Panel1.ResumeLayout(false);
+            this.fileSplitter.Panel2.ResumeLayout(false);
+            this.fileSplitter.ResumeLayout(false);
+            this.fileToolStrip.ResumeLayout(false);
+            this.fileToolStrip.PerformLayout();
+            this.fileContextMenu.ResumeLayout(false);
             this.previewPanel.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -128,51 +128,51 @@ namespace App
             if (!visable)
             {
                 this.editorSplitter.Panel2Collapsed = true;//false表示显示，true表示不显示
-                deleteButton.Checked = true;
-                deleteButton.Text = StringDecoder.DecodeString("昺砹䷣据");
+                toggleInfoButton.Checked = true;
+                toggleInfoButton.Text = StringDecoder.DecodeString("昺砹䷣据");
             }
             else
             {
                 this.editorSplitter.Panel2Collapsed = false;//false表示显示，true表示不显示
-                deleteButton.Checked = false;
-                deleteButton.Text = StringDecoder.DecodeString("隔蓌䷣据");
+                toggleInfoButton.Checked = false;
+                toggleInfoButton.Text = StringDecoder.DecodeString("隔蓌䷣据");
             }
         }
 
         //保存按钮
         void SaveNote(object sender, EventArgs e)
         {
-            if (saveButton2.Text.IndexOf(StringDecoder.DecodeString("叔沉")) == -1) return;
-            if (categoryBox.Text.Trim() == "")
+            if (editButton.Text.IndexOf(StringDecoder.DecodeString("叔沉")) == -1) return;
+            if (typeBox.Text.Trim() == "")
             {
                 MessageBox.Show(RB.Strings.Strings.GetString("StyleIsNotBlank"));
-                categoryBox.Focus(); return;
+                typeBox.Focus(); return;
             }
             //主要在于更新dataset，然后提交。
 
-            previewBrowser.DocumentText = plainTextBox.Text;
+            previewBrowser.DocumentText = htmlSourceBox.Text;
 
-            cacheDataSet.Tables[0].Rows[0]["news_url"] = keyBox.Text.Trim();
+            cacheDataSet.Tables[0].Rows[0]["news_url"] = urlBox.Text.Trim();
             cacheDataSet.Tables[0].Rows[0]["news_javascript"] = authorBox.Text.Trim();
-            cacheDataSet.Tables[0].Rows[0]["type"] = categoryBox.Text.Trim();
+            cacheDataSet.Tables[0].Rows[0]["type"] = typeBox.Text.Trim();
             cacheDataSet.Tables[0].Rows[0]["updatetime"] = datePicker.Value.ToString();
             cacheDataSet.Tables[0].Rows[0]["adddate"] = System.DateTime.Now.ToString();
             cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("iŦɯͮ")] = nameTextBox.Text.Trim();
             cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("dŨɻ")] = extraBox.Text.Trim();
 
-            if (categoryBox.Text.Trim() == StringDecoder.DecodeString("寏撅攭"))
+            if (typeBox.Text.Trim() == StringDecoder.DecodeString("寏撅攭"))
             {
                 cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")] = noteEditor.Rtf;
                 cacheDataSet.Tables[0].Rows[0]["news_memo"] = noteEditor.Text;
             }
-            else if (categoryBox.Text.Trim() == StringDecoder.DecodeString("斅昭"))
+            else if (typeBox.Text.Trim() == StringDecoder.DecodeString("斅昭"))
             {
                 cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")] = noteEditor.Text;
                 cacheDataSet.Tables[0].Rows[0]["news_memo"] = null;
             }
-            else if (categoryBox.Text.Trim() == StringDecoder.DecodeString("Lŷɯͭ"))
+            else if (typeBox.Text.Trim() == StringDecoder.DecodeString("Lŷɯͭ"))
             {
-                cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")] = plainTextBox.Text;
+                cacheDataSet.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")] = htmlSourceBox.Text;
             }
 
             if (cacheDataSet.GetChanges() == null)
@@ -184,8 +184,8 @@ namespace App
             {
                 noteAdapter.Update(cacheDataSet);//提交信息
                 EnableToolbarButtons();
-                saveButton2.Enabled = false;
                 editButton.Enabled = false;
+                saveButton.Enabled = false;
             }
             catch (Exception err)
             {
@@ -205,9 +205,9 @@ namespace App
 
             if (datePicker.Value.Year > 1900)
             {
-                createdBox.Text = datePicker.Value.ToString();
+                dateBox.Text = datePicker.Value.ToString();
             }
-            else createdBox.Text = "";
+            else dateBox.Text = "";
 
         }
 
@@ -291,11 +291,11 @@ namespace App
                 else if (NewNode.Name.Trim() != DestinationNode.Name.Trim())
                 {
 
-                    cachedState = sender;
+                    dropTree = sender;
 
-                    treeContextMenu.Items[0].Text = StringDecoder.DecodeString("秿厫倲̡") + DestinationNode.Text;
-                    treeContextMenu.Tag = e;
-                    treeContextMenu.Show(Cursor.Position);
+                    dropContextMenu.Items[0].Text = StringDecoder.DecodeString("秿厫倲̡") + DestinationNode.Text;
+                    dropContextMenu.Tag = e;
+                    dropContextMenu.Show(Cursor.Position);
 
                 }
                 else return;
@@ -395,12 +395,12 @@ namespace App
         /// <param name="e"></param>
         void OpenLink(object sender, EventArgs e)
         {
-            if (keyBox.Text.IndexOf("://") == -1)
+            if (urlBox.Text.IndexOf("://") == -1)
             {
-                System.Diagnostics.Process.Start(RB.Strings.Strings.GetString("HttpStart") + keyBox.Text);
+                System.Diagnostics.Process.Start(RB.Strings.Strings.GetString("HttpStart") + urlBox.Text);
             }
             else
-                System.Diagnostics.Process.Start(keyBox.Text);
+                System.Diagnostics.Process.Start(urlBox.Text);
         }
 
 
@@ -419,9 +419,9 @@ namespace App
             FontFamily[] families = fonts.Families;
             for (int i = 0; i < families.Length; i++)
             {
-                addressComboBox.Items.Add(families[i].Name.Trim());
+                fontNameBox.Items.Add(families[i].Name.Trim());
             }
-            addressComboBox.Text = StringDecoder.DecodeString("安乒");
+            fontNameBox.Text = StringDecoder.DecodeString("安乒");
         }
 
 
@@ -436,15 +436,15 @@ namespace App
             Font font = noteEditor.SelectionFont;
             if (font.Bold)
             {
-                boldButton2.Checked = false;
+                boldButton.Checked = false;
                 noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style & ~FontStyle.Bold);
             }
             else
             {
-                boldButton2.Checked = true;
+                boldButton.Checked = true;
                 noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Bold);
             }
-            categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+            typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
         }
 
@@ -461,7 +461,7 @@ namespace App
             {
                 Font font = noteEditor.SelectionFont;
                 noteEditor.SelectionFont = new Font(font.Name, size, font.Style);
-                categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+                typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             }
             EnableToolbarButtons();
         }
@@ -478,15 +478,15 @@ namespace App
             Font font = noteEditor.SelectionFont;
             if (font.Italic)
             {
-                italicButton2.Checked = false;
+                italicButton.Checked = false;
                 noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style & ~FontStyle.Italic);
             }
             else
             {
-                italicButton2.Checked = true;
+                italicButton.Checked = true;
                 noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Italic);
             }
-            categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+            typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
         }
 
@@ -510,14 +510,14 @@ namespace App
                 underlineButton.Checked = true;
                 noteEditor.SelectionFont = new Font(font.Name, font.Size, font.Style | FontStyle.Underline);
             }
-            categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+            typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
         }
 
 
         void ExportMenuClick(object sender, EventArgs e)
         {
-            ExportNote(bookmarkAddMenu, e);
+            ExportNote(exportTxtMenu, e);
         }
 
 
@@ -578,8 +578,8 @@ namespace App
             if (noteEditor.SelectionFont != null)
             {
                 Font font = noteEditor.SelectionFont;
-                noteEditor.SelectionFont = new Font(addressComboBox.Text.Trim(), font.Size, font.Style);
-                categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+                noteEditor.SelectionFont = new Font(fontNameBox.Text.Trim(), font.Size, font.Style);
+                typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             }
             EnableToolbarButtons();
         }
@@ -592,19 +592,19 @@ namespace App
         /// <param name="e"></param>
         void ToggleHtmlView(object sender, EventArgs e)
         {
-            if (plainTextBox.Visible)
+            if (htmlSourceBox.Visible)
             {
-                previewBrowser.DocumentText = plainTextBox.Text;
+                previewBrowser.DocumentText = htmlSourceBox.Text;
+                saveButton.Enabled = true;
                 editButton.Enabled = true;
-                saveButton2.Enabled = true;
-                plainTextBox.Visible = false;
+                htmlSourceBox.Visible = false;
                 previewBrowser.Visible = true;
                 htmlViewButton.Text = StringDecoder.DecodeString("");
             }
             else
             {
                 htmlViewButton.Text = StringDecoder.DecodeString("");
-                plainTextBox.Visible = true;
+                htmlSourceBox.Visible = true;
                 previewBrowser.Visible = false;
             }
         }
@@ -617,18 +617,18 @@ namespace App
         /// <param name="e"></param>
         void ShowSelectedPanel(object sender, EventArgs e)
         {
-            if (categoryBox.SelectedItem != null)
+            if (typeBox.SelectedItem != null)
             {
-                if (categoryBox.SelectedItem.ToString().IndexOf(StringDecoder.DecodeString("斅昭")) != -1)
+                if (typeBox.SelectedItem.ToString().IndexOf(StringDecoder.DecodeString("斅昭")) != -1)
                 {
-                    editorPanel2.Visible = true;
-                    browserPanel.Visible = false;
+                    richTextPanel.Visible = true;
+                    htmlPanel.Visible = false;
                 }
-                else if (categoryBox.SelectedItem.ToString() == StringDecoder.DecodeString("Lŷɯͭ"))
+                else if (typeBox.SelectedItem.ToString() == StringDecoder.DecodeString("Lŷɯͭ"))
                 {
 
-                    editorPanel2.Visible = false;
-                    browserPanel.Visible = true;
+                    richTextPanel.Visible = false;
+                    htmlPanel.Visible = true;
                 }
                 EnableToolbarButtons();
             }

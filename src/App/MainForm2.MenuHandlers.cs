@@ -23,12 +23,12 @@ namespace App {
         private void ApplyFileNameToNode(object sender, EventArgs e)
         {
             string str2;
-            if (fileList2.SelectedItems.Count <= 0)
+            if (fileList.SelectedItems.Count <= 0)
             {
                 return;
             }
             string str = folderTree.SelectedNode.Name.Trim();
-            str2 = Path.GetFileNameWithoutExtension(fileList2.SelectedItems[0].Text);
+            str2 = Path.GetFileNameWithoutExtension(fileList.SelectedItems[0].Text);
             folderTree.SelectedNode.Text = str2;
             Database.RunNonQuery(StringDecoder.DecodeString("") + str2.Replace("'", "''") + StringDecoder.DecodeString("") + str.Replace("'", "''"), new object[0]);
         }
@@ -107,7 +107,7 @@ namespace App {
 
         private void ToggleSmallIcons(object sender, EventArgs e)
         {
-            if (!this.profileLoginMenu.Checked)
+            if (!this.doubleClickOpensMenu.Checked)
             {
                 this.OnPreviewClick(sender, e);
             }
@@ -119,26 +119,26 @@ namespace App {
 
         private void SelectSmallIcons(object sender, EventArgs e)
         {
-            if (!this.profileLoginMenu.Checked)
+            if (!this.doubleClickOpensMenu.Checked)
             {
-                this.profileLoginMenu.Checked = true;
-                this.largeIconsItem.Checked = false;
+                this.doubleClickOpensMenu.Checked = true;
+                this.doubleClickPreviewsMenu.Checked = false;
             }
         }
 
         private void SelectLargeIcons(object sender, EventArgs e)
         {
-            if (!this.largeIconsItem.Checked)
+            if (!this.doubleClickPreviewsMenu.Checked)
             {
-                this.profileLoginMenu.Checked = false;
-                this.largeIconsItem.Checked = true;
+                this.doubleClickOpensMenu.Checked = false;
+                this.doubleClickPreviewsMenu.Checked = true;
             }
         }
 
         private void EnableToolbarButtons()
         {
-            this.saveButton2.Enabled = true;
             this.editButton.Enabled = true;
+            this.saveButton.Enabled = true;
         }
 
         private void OnNodeAfterSelect(object sender, EventArgs e)

@@ -202,7 +202,7 @@ namespace App
             string id = folderTree.SelectedNode.Name.Trim();
             if (id == StringDecoder.DecodeString("囝搴磘"))
             {
-                folderTree.ContextMenuStrip = listContextMenu;
+                folderTree.ContextMenuStrip = recycleBinContextMenu;
                 return;
             }
             folderTree.ContextMenuStrip = nodeContextMenu;
@@ -217,11 +217,11 @@ namespace App
             string type = row["type"].ToString();
             if (row["type"] != DBNull.Value)
             {
-                categoryBox.Text = type;
+                typeBox.Text = type;
             }
             else
             {
-                categoryBox.SelectedIndex = 0;
+                typeBox.SelectedIndex = 0;
             }
             string content = row[StringDecoder.DecodeString("Lų")].ToString();
             if (row[StringDecoder.DecodeString("Lų")] == DBNull.Value)
@@ -232,8 +232,8 @@ namespace App
             else if (row["type"] == DBNull.Value)
             {
                 noteEditor.Rtf = content;
-                browserPanel.Visible = false;
-                editorPanel2.Visible = true;
+                htmlPanel.Visible = false;
+                richTextPanel.Visible = true;
             }
             else
             {
@@ -251,23 +251,23 @@ namespace App
                     noteEditor.Rtf = "";
                 }
                 previewBrowser.DocumentText = type == StringDecoder.DecodeString("Lŷɯͭ") ? content : "";
-                plainTextBox.Text = type == StringDecoder.DecodeString("Lŷɯͭ") ? content : "";
-                emptyStateLabel.Text = content.Length.ToString();
+                htmlSourceBox.Text = type == StringDecoder.DecodeString("Lŷɯͭ") ? content : "";
+                contentLengthLabel.Text = content.Length.ToString();
             }
-            keyBox.Text = row["news_url"].ToString();
+            urlBox.Text = row["news_url"].ToString();
             authorBox.Text = row["news_javascript"].ToString();
             nameTextBox.Text = row[StringDecoder.DecodeString("iŦɯͮ")].ToString();
             extraBox.Text = row[StringDecoder.DecodeString("dŨɻ")].ToString();
             if (row["updatetime"] != DBNull.Value)
             {
                 datePicker.Value = Convert.ToDateTime(row["updatetime"].ToString());
-                createdBox.Text = row["updatetime"].ToString();
+                dateBox.Text = row["updatetime"].ToString();
             }
             else
             {
                 datePicker.Value = DateTime.Now;
             }
-            bodyBox.Text = row["adddate"].ToString();
+            addedBox.Text = row["adddate"].ToString();
             RefreshFileList();
             isDirty = false;
         }
@@ -275,10 +275,10 @@ namespace App
         /// <summary>重命名: starts editing the selected attachment's name; FinishKeyEdit saves it.</summary>
         private void BeginKeyEdit(object sender, EventArgs e)
         {
-            if (fileList2.SelectedItems.Count > 0)
+            if (fileList.SelectedItems.Count > 0)
             {
-                fileList2.LabelEdit = true;
-                fileList2.SelectedItems[0].BeginEdit();
+                fileList.LabelEdit = true;
+                fileList.SelectedItems[0].BeginEdit();
             }
         }
 
@@ -295,24 +295,24 @@ namespace App
                 e.CancelEdit = true;
                 return;
             }
-            Database.RunNonQuery("update course set ext=? where cid=?", new object[] { newName, fileList2.SelectedItems[0].Tag.ToString() });
-            fileList2.LabelEdit = false;
+            Database.RunNonQuery("update course set ext=? where cid=?", new object[] { newName, fileList.SelectedItems[0].Tag.ToString() });
+            fileList.LabelEdit = false;
         }
 
         /// <summary>
-        /// 移动到此节点: the note dragged (HandleNodeDrop keeps the drop in treeContextMenu.Tag and
-        /// the tree in cachedState) goes under the note it was dropped on, with a new id above its
+        /// 移动到此节点: the note dragged (HandleNodeDrop keeps the drop in dropContextMenu.Tag and
+        /// the tree in dropTree) goes under the note it was dropped on, with a new id above its
         /// new parent's, so that LoadNoteTree finds the parent first; its attachments and the notes
         /// under it follow the new id.
         /// </summary>
         private void MoveNodeHere(object sender, EventArgs e)
         {
-            DragEventArgs drop = (DragEventArgs)treeContextMenu.Tag;
+            DragEventArgs drop = (DragEventArgs)dropContextMenu.Tag;
             if (!drop.Data.GetDataPresent(typeof(TreeNode)))
             {
                 return;
             }
-            TreeView tree = (TreeView)cachedState;
+            TreeView tree = (TreeView)dropTree;
             TreeNode target = tree.GetNodeAt(tree.PointToClient(new Point(drop.X, drop.Y)));
             if (target == null)
             {

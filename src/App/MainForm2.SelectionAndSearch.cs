@@ -19,15 +19,15 @@ namespace App
         /// </summary>
         private void PreviewSelectedImage(object sender, EventArgs e)
         {
-            if (fileList2.SelectedItems.Count <= 0)
+            if (fileList.SelectedItems.Count <= 0)
             {
                 return;
             }
-            if (fileList2.SelectedItems.Count > 1)
+            if (fileList.SelectedItems.Count > 1)
             {
                 return;
             }
-            string id = fileList2.SelectedItems[0].Tag.ToString();
+            string id = fileList.SelectedItems[0].Tag.ToString();
             string Ext = Database.RunScalar("select ext from course where cid=" + id, new object[0]).ToString();
             string tempFile = Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName();
             string clwhweoir = Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(tempFile);
@@ -84,10 +84,10 @@ namespace App
         /// <param name="e"></param>
         private void ToggleSplitOrientation(object sender, EventArgs e)
         {
-            if (this.mainSplitter2.Orientation == Orientation.Horizontal)
-                this.mainSplitter2.Orientation = Orientation.Vertical;
+            if (this.fileSplitter.Orientation == Orientation.Horizontal)
+                this.fileSplitter.Orientation = Orientation.Vertical;
             else
-                this.mainSplitter2.Orientation = Orientation.Horizontal;
+                this.fileSplitter.Orientation = Orientation.Horizontal;
         }
 
         private void OnPreviewClick(object sender, EventArgs e)
@@ -98,8 +98,8 @@ namespace App
         private void SetLargeIconView(object sender, EventArgs e)
         {
 
-            this.fileList2.View = View.LargeIcon;
-            this.exportXmlMenu.Enabled = true; this.exportTextMenu.Enabled = true; this.detailsMenuItem.Enabled = true;
+            this.fileList.View = View.LargeIcon;
+            this.largeIconsMenuItem.Enabled = true; this.smallIconsMenuItem.Enabled = true; this.detailsMenuItem.Enabled = true;
             ((ToolStripItem)(sender)).Enabled = false;
 
         }
@@ -107,18 +107,18 @@ namespace App
         private void SetSmallIconView(object sender, EventArgs e)
         {
 
-            this.fileList2.View = View.SmallIcon;
+            this.fileList.View = View.SmallIcon;
 
-            this.exportXmlMenu.Enabled = true; this.exportTextMenu.Enabled = true; this.detailsMenuItem.Enabled = true;
-            this.exportTextMenu.Enabled = false;
+            this.largeIconsMenuItem.Enabled = true; this.smallIconsMenuItem.Enabled = true; this.detailsMenuItem.Enabled = true;
+            this.smallIconsMenuItem.Enabled = false;
 
         }
 
         private void SetDetailsView(object sender, EventArgs e)
         {
 
-            this.fileList2.View = View.Details;
-            this.exportXmlMenu.Enabled = true; this.exportTextMenu.Enabled = true; this.detailsMenuItem.Enabled = true;
+            this.fileList.View = View.Details;
+            this.largeIconsMenuItem.Enabled = true; this.smallIconsMenuItem.Enabled = true; this.detailsMenuItem.Enabled = true;
             this.detailsMenuItem.Enabled = false;
 
         }
@@ -151,7 +151,7 @@ namespace App
             {
                 return;
             }
-            if (saveButton2.Text.IndexOf(StringDecoder.DecodeString("叔沉")) != -1 && saveButton2.Enabled)
+            if (editButton.Text.IndexOf(StringDecoder.DecodeString("叔沉")) != -1 && editButton.Enabled)
             {
                 SaveNote(sender, e);
             }
@@ -236,8 +236,8 @@ namespace App
                 if (ds.Tables[0].Rows[0][""] == DBNull.Value)
                 {
                     noteEditor.Rtf = ds.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")].ToString();
-                    browserPanel.Visible = false;
-                    editorPanel2.Visible = true;
+                    htmlPanel.Visible = false;
+                    richTextPanel.Visible = true;
                 }
                 else if (ds.Tables[0].Rows[0][""].ToString() == StringDecoder.DecodeString("寏撅攭"))
                 {
@@ -247,15 +247,15 @@ namespace App
                 else if (ds.Tables[0].Rows[0][""].ToString() == StringDecoder.DecodeString("Lŷɯͭ"))
                 {
                     previewBrowser.DocumentText = ds.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")].ToString();
-                    plainTextBox.Text = ds.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")].ToString();
+                    htmlSourceBox.Text = ds.Tables[0].Rows[0][StringDecoder.DecodeString("Lų")].ToString();
                     noteEditor.Rtf = "";
                 }
             }
-            if (saveButton2.Text == "")
+            if (editButton.Text == "")
             {
                 EnterEditMode();
             }
-            if (saveButton2.Text != "")
+            if (editButton.Text != "")
             {
                 return;
             }
@@ -273,21 +273,21 @@ namespace App
         {
             noteEditor.ReadOnly = false;
             authorBox.ReadOnly = false;
-            createdBox.ReadOnly = false;
-            keyBox.ReadOnly = false;
+            dateBox.ReadOnly = false;
+            urlBox.ReadOnly = false;
             nameTextBox.ReadOnly = false;
             extraBox.ReadOnly = false;
-            categoryBox.Enabled = true;
+            typeBox.Enabled = true;
             datePicker.Enabled = true;
+            saveButton.Enabled = false;
+            formatToolStrip.Enabled = true;
+            htmlSourceBox.ReadOnly = false;
+            editButton.Text = "";
             editButton.Enabled = false;
-            browserToolStrip.Enabled = true;
-            plainTextBox.ReadOnly = false;
-            saveButton2.Text = "";
-            saveButton2.Enabled = false;
-            plainTextBox.Visible = true;
+            htmlSourceBox.Visible = true;
             previewBrowser.Visible = false;
             noteEditor.Focus();
-            plainTextBox.Visible = false;
+            htmlSourceBox.Visible = false;
             previewBrowser.Visible = true;
             htmlViewButton.Text = "";
         }
@@ -299,7 +299,7 @@ namespace App
         /// <param name="e"></param>
         private void ConfirmFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!(saveButton2.Text.IndexOf(StringDecoder.DecodeString("叔沉")) != -1 && saveButton2.Enabled))
+            if (!(editButton.Text.IndexOf(StringDecoder.DecodeString("叔沉")) != -1 && editButton.Enabled))
             {
                 return;
             }
@@ -376,7 +376,7 @@ namespace App
             string courseSql = "";
             DataSet items = Database.GetDataSet(sql, new object[0]);
             DataSet courses = Database.GetDataSet(courseSql, new object[0]);
-            foreach (ListViewItem item in fileList.Items)
+            foreach (ListViewItem item in resultList.Items)
             {
                 item.Remove();
             }
@@ -400,11 +400,11 @@ namespace App
                     courseName };
                 ListViewItem listItem = new ListViewItem(cells, -1);
                 listItem.Tag = row[StringDecoder.DecodeString("kť")].ToString();
-                fileList.Items.Add(listItem);
+                resultList.Items.Add(listItem);
             }
             if (mode == -1)
             {
-                countLabel.Text = string.Concat(new string[] {
+                resultCountLabel.Text = string.Concat(new string[] {
                     StringDecoder.DecodeString("兴攘缡儲С"),
                     items.Tables[0].Rows.Count.ToString(),
                     StringDecoder.DecodeString("&晤儁在ТԦ"),
@@ -413,11 +413,11 @@ namespace App
             }
             else if (mode == 0)
             {
-                countLabel.Text = StringDecoder.DecodeString("兴攘缡儲С") + items.Tables[0].Rows.Count.ToString() + StringDecoder.DecodeString("(晦尠暂䫲率鹻燯");
+                resultCountLabel.Text = StringDecoder.DecodeString("兴攘缡儲С") + items.Tables[0].Rows.Count.ToString() + StringDecoder.DecodeString("(晦尠暂䫲率鹻燯");
             }
-            fileList.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+            resultList.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
             mainSplitter.Panel2Collapsed = false;
-            fileList.Tag = keyword;
+            resultList.Tag = keyword;
         }
 
         private void OnToolStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -432,11 +432,11 @@ namespace App
         /// <param name="e"></param>
         private void SelectTreeNodeForItem(object sender, EventArgs e)
         {
-            if (fileList.SelectedItems.Count == 0)
+            if (resultList.SelectedItems.Count == 0)
             {
                 return;
             }
-            string id = fileList.SelectedItems[0].Tag.ToString();
+            string id = resultList.SelectedItems[0].Tag.ToString();
             TreeNode[] found = folderTree.Nodes.Find(id, true);
             if (found.Length <= 0)
             {
@@ -481,14 +481,14 @@ namespace App
             if (this.detailSplitter.Panel1Collapsed)
             {
                 this.detailSplitter.Panel1Collapsed = false;
-                this.refreshButton.Checked = false;
-                this.refreshButton.Text = StringDecoder.DecodeString("隔蓌倄罺");
+                this.toggleTreeButton.Checked = false;
+                this.toggleTreeButton.Text = StringDecoder.DecodeString("隔蓌倄罺");
             }
             else
             {
                 this.detailSplitter.Panel1Collapsed = true;
-                this.refreshButton.Checked = true;
-                this.refreshButton.Text = StringDecoder.DecodeString("昺砹倄罺");
+                this.toggleTreeButton.Checked = true;
+                this.toggleTreeButton.Text = StringDecoder.DecodeString("昺砹倄罺");
             }
         }
 
@@ -507,7 +507,7 @@ namespace App
         private void OnAlignLeftClick(object sender, EventArgs e)
         {
             noteEditor.SelectionAlignment = HorizontalAlignment.Left;
-            categoryBox.Text = StringDecoder.DecodeString("寏撅攭");
+            typeBox.Text = StringDecoder.DecodeString("寏撅攭");
             EnableToolbarButtons();
         }
     }

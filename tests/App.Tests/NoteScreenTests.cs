@@ -36,7 +36,7 @@ public class NoteScreenTests
         using (MainForm3 main = TestProgram.Open(TestProgram.Note(7, null, "Seven", password: "pw")))
         {
             MainForm2 screen = TestProgram.Screen(main);
-            TestProgram.Click(screen, "pageSize50Menu");
+            TestProgram.Click(screen, "newRootNoteMenu");
             TreeView tree = TestProgram.Get<TreeView>(screen, "folderTree");
             Assert.Equal("8", tree.Nodes[1].Name);
             Assert.Equal(tree.Nodes[1].Text, Database.RunScalar("select title from news where uniqueid=8 and serialnum is null", new object[0]));
@@ -49,8 +49,8 @@ public class NoteScreenTests
         using (MainForm3 main = TestProgram.Open())
         {
             MainForm2 screen = TestProgram.Screen(main);
-            TestProgram.Click(screen, "pageSize50Menu");
-            TestProgram.Click(screen, "pageSize50Menu");
+            TestProgram.Click(screen, "newRootNoteMenu");
+            TestProgram.Click(screen, "newRootNoteMenu");
             main.Show();
             Application.DoEvents();
             TreeView tree = TestProgram.Get<TreeView>(screen, "folderTree");
@@ -59,7 +59,7 @@ public class NoteScreenTests
             DragEventArgs e = new DragEventArgs(new DataObject(tree.Nodes[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move);
             TestProgram.Call(tree, "OnDragDrop", e);
 
-            ContextMenuStrip menu = TestProgram.Get<ContextMenuStrip>(screen, "treeContextMenu");
+            ContextMenuStrip menu = TestProgram.Get<ContextMenuStrip>(screen, "dropContextMenu");
             Assert.EndsWith(target.Text, menu.Items[0].Text);
             menu.Items[0].PerformClick();
 
@@ -95,14 +95,14 @@ public class NoteScreenTests
         {
             main.Show();
             MainForm2 screen = TestProgram.Screen(main);
-            ListView files = TestProgram.Get<ListView>(screen, "fileList2");
-            TabPage page = TestProgram.Get<TabPage>(screen, "countTab");
+            ListView files = TestProgram.Get<ListView>(screen, "fileList");
+            TabPage page = TestProgram.Get<TabPage>(screen, "filesTab");
             ((TabControl)page.Parent).SelectedTab = page;
             Database.RunNonQuery("insert into course (cid,ext) values (1,'a.txt')", new object[0]);
             // Selecting it previews it: its hidden SQL fails, so the preview says so twice.
             TestProgram.Answer(() => files.Items.Add(new ListViewItem("a.txt") { Tag = "1" }).Selected = true, TestProgram.Reply(DialogResult.OK), TestProgram.Reply(DialogResult.OK));
             Assert.Single(files.SelectedItems);
-            TestProgram.Answer(() => TestProgram.Click(screen, "goButton"), TestProgram.Reply(DialogResult.Cancel));
+            TestProgram.Answer(() => TestProgram.Click(screen, "exportFileButton"), TestProgram.Reply(DialogResult.Cancel));
         }
     }
 
@@ -114,7 +114,7 @@ public class NoteScreenTests
             main.Show();
             MainForm2 screen = TestProgram.Screen(main);
             TestProgram.Get<TreeView>(screen, "folderTree").SelectedNode = null;
-            TestProgram.Click(screen, "trayExitMenu");
+            TestProgram.Click(screen, "nodeRenameMenu");
             Assert.Equal(ToolTipIcon.Error, TestProgram.Get<ToolTip>(screen, "balloonTip").ToolTipIcon);
             Assert.Empty(TestProgram.Errors);
         }
@@ -132,10 +132,10 @@ public class NoteScreenTests
             TreeView tree = TestProgram.Get<TreeView>(screen, "folderTree");
             tree.SelectedNode = null;
             tree.CollapseAll();
-            TestProgram.Click(screen, "boldButton");
+            TestProgram.Click(screen, "expandAllButton");
             Assert.Equal(new[] { false, false, true }, tree.Nodes.Cast<TreeNode>().Select(n => n.IsExpanded));
             tree.ExpandAll();
-            TestProgram.Click(screen, "italicButton");
+            TestProgram.Click(screen, "collapseAllButton");
             Assert.Equal(new[] { true, true, false }, tree.Nodes.Cast<TreeNode>().Select(n => n.IsExpanded));
         }
     }
@@ -149,10 +149,10 @@ public class NoteScreenTests
             RichTextBox editor = TestProgram.Get<RichTextBox>(screen, "noteEditor");
             editor.Text = "hello world";
             editor.Select(0, 5);
-            TestProgram.Click(screen, "boldButton2");
+            TestProgram.Click(screen, "boldButton");
             Assert.True(editor.SelectionFont.Bold);
-            Assert.Equal(RichText, TestProgram.Get<ComboBox>(screen, "categoryBox").Text);
-            TestProgram.Click(screen, "boldButton2");
+            Assert.Equal(RichText, TestProgram.Get<ComboBox>(screen, "typeBox").Text);
+            TestProgram.Click(screen, "boldButton");
             Assert.False(editor.SelectionFont.Bold);
         }
     }
@@ -164,9 +164,9 @@ public class NoteScreenTests
         {
             main.Show();
             MainForm2 screen = TestProgram.Screen(main);
-            ComboBox type = TestProgram.Get<ComboBox>(screen, "categoryBox");
-            Panel html = TestProgram.Get<Panel>(screen, "browserPanel");
-            Panel rich = TestProgram.Get<Panel>(screen, "editorPanel2");
+            ComboBox type = TestProgram.Get<ComboBox>(screen, "typeBox");
+            Panel html = TestProgram.Get<Panel>(screen, "htmlPanel");
+            Panel rich = TestProgram.Get<Panel>(screen, "richTextPanel");
             type.SelectedIndex = 2;
             Assert.True(html.Visible);
             Assert.False(rich.Visible);
@@ -175,7 +175,7 @@ public class NoteScreenTests
             Assert.True(rich.Visible);
 
             type.SelectedIndex = 2;
-            TextBox source = TestProgram.Get<TextBox>(screen, "plainTextBox");
+            TextBox source = TestProgram.Get<TextBox>(screen, "htmlSourceBox");
             WebBrowser page = TestProgram.Get<WebBrowser>(screen, "previewBrowser");
             TestProgram.Click(screen, "htmlViewButton");
             Assert.True(source.Visible);
@@ -193,7 +193,7 @@ public class NoteScreenTests
         {
             MainForm2 screen = TestProgram.Screen(main);
             DateTimePicker picker = TestProgram.Get<DateTimePicker>(screen, "datePicker");
-            TextBox box = TestProgram.Get<TextBox>(screen, "createdBox");
+            TextBox box = TestProgram.Get<TextBox>(screen, "dateBox");
             picker.Value = new DateTime(1901, 1, 1);
             Assert.Equal(picker.Value.ToString(), box.Text);
             picker.Value = new DateTime(1900, 12, 31);
@@ -207,27 +207,27 @@ public class NoteScreenTests
         using (MainForm3 main = TestProgram.Open())
         {
             MainForm2 screen = TestProgram.Screen(main);
-            TestProgram.Click(screen, "deleteButton");
+            TestProgram.Click(screen, "toggleInfoButton");
             Assert.True(TestProgram.Get<SplitContainer>(screen, "editorSplitter").Panel2Collapsed);
-            TestProgram.Click(screen, "refreshButton");
+            TestProgram.Click(screen, "toggleTreeButton");
             Assert.True(TestProgram.Get<SplitContainer>(screen, "detailSplitter").Panel1Collapsed);
-            TestProgram.Click(screen, "refreshButton");
+            TestProgram.Click(screen, "toggleTreeButton");
             Assert.False(TestProgram.Get<SplitContainer>(screen, "detailSplitter").Panel1Collapsed);
             TestProgram.Get<SplitContainer>(screen, "mainSplitter").Panel2Collapsed = false;
-            TestProgram.Click(screen, "exportButton");
+            TestProgram.Click(screen, "closeResultsButton");
             Assert.True(TestProgram.Get<SplitContainer>(screen, "mainSplitter").Panel2Collapsed);
-            TestProgram.Click(screen, "rotateButton");
-            Assert.Equal(Orientation.Horizontal, TestProgram.Get<SplitContainer>(screen, "mainSplitter2").Orientation);
+            TestProgram.Click(screen, "splitOrientationButton");
+            Assert.Equal(Orientation.Horizontal, TestProgram.Get<SplitContainer>(screen, "fileSplitter").Orientation);
 
-            ListView files = TestProgram.Get<ListView>(screen, "fileList2");
-            TestProgram.Click(screen, "exportXmlMenu");
+            ListView files = TestProgram.Get<ListView>(screen, "fileList");
+            TestProgram.Click(screen, "largeIconsMenuItem");
             Assert.Equal(View.LargeIcon, files.View);
-            Assert.False(TestProgram.Get<ToolStripItem>(screen, "exportXmlMenu").Enabled);
-            TestProgram.Click(screen, "exportTextMenu");
+            Assert.False(TestProgram.Get<ToolStripItem>(screen, "largeIconsMenuItem").Enabled);
+            TestProgram.Click(screen, "smallIconsMenuItem");
             Assert.Equal(View.SmallIcon, files.View);
             TestProgram.Click(screen, "detailsMenuItem");
             Assert.Equal(View.Details, files.View);
-            Assert.True(TestProgram.Get<ToolStripItem>(screen, "exportXmlMenu").Enabled);
+            Assert.True(TestProgram.Get<ToolStripItem>(screen, "largeIconsMenuItem").Enabled);
         }
     }
 
@@ -238,7 +238,7 @@ public class NoteScreenTests
         {
             main.Show();
             MainForm2 screen = TestProgram.Screen(main);
-            TestProgram.Click(screen, "pinButton");
+            TestProgram.Click(screen, "closeButton");
             Assert.True(screen.IsDisposed);
             Assert.Empty(main.MdiChildren);
         }
