@@ -112,11 +112,11 @@ namespace App
         {
             this.previewBrowser.GoBack();
         }
-        private void OnRefreshClick(object sender, EventArgs e)
+        private void OnRecycleBinEmptyClick(object sender, EventArgs e)
         {
-            this.ClearAllNotes(sender, e);
+            this.EmptyRecycleBin(sender, e);
         }
-        private void DeleteFolderNode(object sender, EventArgs e)
+        private void DeleteRecycledNote(object sender, EventArgs e)
         {
             if (this.folderTree.SelectedNode == null)
             {
@@ -142,11 +142,11 @@ namespace App
                 this.folderTree.SelectedNode.Remove();
             }
         }
-        private void OnTreeDeleteClick(object sender, EventArgs e)
+        private void OnRecycleBinCloseClick(object sender, EventArgs e)
         {
-            this.DeleteNotes(sender, e);
+            this.ToggleRecycleBin(sender, e);
         }
-        private void DeleteNodeAndRefresh(object sender, EventArgs e)
+        private void RestoreRecycledNote(object sender, EventArgs e)
         {
             if (this.folderTree.SelectedNode == null)
             {
@@ -163,13 +163,13 @@ namespace App
                 string nodeName = StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim();
                 Database.RunNonQuery(nodeName, new object[0]);
                 this.RefreshNoteTree(sender, e);
-                this.LoadNodesFromDatabase(sender, e);
+                this.LoadRecycleBin(sender, e);
             }
         }
         private void OnPlaceholderClick(object sender, EventArgs e)
         {
         }
-        private void LoadNodesFromDatabase(object sender, EventArgs e)
+        private void LoadRecycleBin(object sender, EventArgs e)
         {
             TreeNode[] oldNodes = this.folderTree.Nodes.Find(StringDecoder.DecodeString("囝搴磘"), true);
             for (int index = 0; index < oldNodes.Length; index++)
@@ -199,17 +199,17 @@ namespace App
                 this.folderTree.EndUpdate();
             }
         }
-        private void OnExpandClick(object sender, EventArgs e)
+        private void OnNewRootNoteClick(object sender, EventArgs e)
         {
             this.HandleCreateRootNode(sender, e);
         }
-        private void OnToolbarRefreshClick(object sender, EventArgs e)
+        private void OnRecycledNoteEmptyClick(object sender, EventArgs e)
         {
-            this.ClearAllNotes(sender, e);
+            this.EmptyRecycleBin(sender, e);
         }
-        private void ReloadTree(object sender, EventArgs e)
+        private void OnRecycledNoteRefreshClick(object sender, EventArgs e)
         {
-            this.LoadNodesFromDatabase(sender, e);
+            this.LoadRecycleBin(sender, e);
         }
         private void RefreshFileList()
         {
@@ -313,7 +313,7 @@ namespace App
             }
             return true;
         }
-        private void RenameSelectedFile(object sender, EventArgs e)
+        private void EditSelectedFileNote(object sender, EventArgs e)
         {
             if (this.fileList.SelectedItems.Count > 0)
             {
@@ -357,9 +357,9 @@ namespace App
         {
             this.ExportSelectedFile(sender, e);
         }
-        private void OnRenameClick(object sender, EventArgs e)
+        private void OnNoteClick(object sender, EventArgs e)
         {
-            this.RenameSelectedFile(sender, e);
+            this.EditSelectedFileNote(sender, e);
         }
         private void OnOpenItemClick(object sender, EventArgs e)
         {

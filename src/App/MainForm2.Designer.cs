@@ -236,7 +236,7 @@ namespace App
             // 
             this.toggleInfoButton.Text = "Info";
             this.toggleInfoButton.Name = "toggleInfoButton";
-            this.toggleInfoButton.Click += new System.EventHandler(this.TogglePreviewPanel);
+            this.toggleInfoButton.Click += new System.EventHandler(this.ToggleInfoPanel);
             // 
             // toggleTreeButton
             // 
@@ -247,14 +247,14 @@ namespace App
             // searchComboBox
             // 
             this.searchComboBox.Name = "searchComboBox";
-            this.searchComboBox.Click += new System.EventHandler(this.OnUnusedHandler);
+            this.searchComboBox.Click += new System.EventHandler(this.OnSearchBoxClick);
             this.searchComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             // 
             // searchButton
             // 
             this.searchButton.Text = "Search";
             this.searchButton.Name = "searchButton";
-            this.searchButton.ButtonClick += new System.EventHandler(this.OnSearchLeave);
+            this.searchButton.ButtonClick += new System.EventHandler(this.SearchNotes);
             // 
             // aboutButton
             // 
@@ -312,7 +312,7 @@ namespace App
             this.newNoteMenu,
             this.newRootNoteMenu});
             this.newNoteSplitButton.Name = "newNoteSplitButton";
-            this.newNoteSplitButton.ButtonClick += new System.EventHandler(this.OnTreeRefresh);
+            this.newNoteSplitButton.ButtonClick += new System.EventHandler(this.OnNewNoteButtonClick);
             // 
             // newNoteMenu
             // 
@@ -324,7 +324,7 @@ namespace App
             // 
             this.newRootNoteMenu.Text = "New root note";
             this.newRootNoteMenu.Name = "newRootNoteMenu";
-            this.newRootNoteMenu.Click += new System.EventHandler(this.OnExpandClick);
+            this.newRootNoteMenu.Click += new System.EventHandler(this.OnNewRootNoteClick);
             // 
             // expandAllButton
             // 
@@ -344,13 +344,13 @@ namespace App
             this.recycleBinButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.emptyRecycleBinMenu});
             this.recycleBinButton.Name = "recycleBinButton";
-            this.recycleBinButton.ButtonClick += new System.EventHandler(this.DeleteNotes);
+            this.recycleBinButton.ButtonClick += new System.EventHandler(this.ToggleRecycleBin);
             // 
             // emptyRecycleBinMenu
             // 
             this.emptyRecycleBinMenu.Text = "Empty";
             this.emptyRecycleBinMenu.Name = "emptyRecycleBinMenu";
-            this.emptyRecycleBinMenu.Click += new System.EventHandler(this.ClearAllNotes);
+            this.emptyRecycleBinMenu.Click += new System.EventHandler(this.EmptyRecycleBin);
             // 
             // folderTree
             // 
@@ -365,7 +365,7 @@ namespace App
             this.folderTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.OnNodeAfterSelect);
             this.folderTree.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleTreeKeyDown);
             this.folderTree.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.StartNodeDrag);
-            this.folderTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.HandleDragEnter2);
+            this.folderTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.HandleNodeDragEnter);
             this.folderTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.HandleNodeDrop);
             // 
             // nodeContextMenu
@@ -391,13 +391,13 @@ namespace App
             // 
             this.nodeNewSiblingMenu.Text = "New sibling note";
             this.nodeNewSiblingMenu.Name = "nodeNewSiblingMenu";
-            this.nodeNewSiblingMenu.Click += new System.EventHandler(this.AddNodeClick);
+            this.nodeNewSiblingMenu.Click += new System.EventHandler(this.AddSiblingNode);
             // 
             // nodeNewSiblingAndEditMenu
             // 
             this.nodeNewSiblingAndEditMenu.Text = "New sibling note and edit";
             this.nodeNewSiblingAndEditMenu.Name = "nodeNewSiblingAndEditMenu";
-            this.nodeNewSiblingAndEditMenu.Click += new System.EventHandler(this.HandleOpenRequest);
+            this.nodeNewSiblingAndEditMenu.Click += new System.EventHandler(this.OnNewSiblingNoteAndEditClick);
             // 
             // nodeNewRootMenu
             // 
@@ -435,13 +435,13 @@ namespace App
             // 
             this.nodeTimeAsNameMenu.Text = "Current time as name";
             this.nodeTimeAsNameMenu.Name = "nodeTimeAsNameMenu";
-            this.nodeTimeAsNameMenu.Click += new System.EventHandler(this.InsertTimestampIntoNode);
+            this.nodeTimeAsNameMenu.Click += new System.EventHandler(this.ApplyTimeToNode);
             // 
             // nodeClipboardAsNameMenu
             // 
             this.nodeClipboardAsNameMenu.Text = "Clipboard as name";
             this.nodeClipboardAsNameMenu.Name = "nodeClipboardAsNameMenu";
-            this.nodeClipboardAsNameMenu.Click += new System.EventHandler(this.PasteClipboardIntoNode);
+            this.nodeClipboardAsNameMenu.Click += new System.EventHandler(this.ApplyClipboardToNode);
             // 
             // recycleBinContextMenu
             // 
@@ -455,19 +455,19 @@ namespace App
             // 
             this.recycleBinRefreshMenu.Text = "Refresh";
             this.recycleBinRefreshMenu.Name = "recycleBinRefreshMenu";
-            this.recycleBinRefreshMenu.Click += new System.EventHandler(this.LoadNodesFromDatabase);
+            this.recycleBinRefreshMenu.Click += new System.EventHandler(this.LoadRecycleBin);
             // 
             // recycleBinCloseMenu
             // 
             this.recycleBinCloseMenu.Text = "Close";
             this.recycleBinCloseMenu.Name = "recycleBinCloseMenu";
-            this.recycleBinCloseMenu.Click += new System.EventHandler(this.OnTreeDeleteClick);
+            this.recycleBinCloseMenu.Click += new System.EventHandler(this.OnRecycleBinCloseClick);
             // 
             // recycleBinEmptyMenu
             // 
             this.recycleBinEmptyMenu.Text = "Empty";
             this.recycleBinEmptyMenu.Name = "recycleBinEmptyMenu";
-            this.recycleBinEmptyMenu.Click += new System.EventHandler(this.OnRefreshClick);
+            this.recycleBinEmptyMenu.Click += new System.EventHandler(this.OnRecycleBinEmptyClick);
             // 
             // recycledNoteContextMenu
             // 
@@ -482,25 +482,25 @@ namespace App
             // 
             this.recycledNoteRestoreMenu.Text = "Restore";
             this.recycledNoteRestoreMenu.Name = "recycledNoteRestoreMenu";
-            this.recycledNoteRestoreMenu.Click += new System.EventHandler(this.DeleteNodeAndRefresh);
+            this.recycledNoteRestoreMenu.Click += new System.EventHandler(this.RestoreRecycledNote);
             // 
             // recycledNoteDeleteMenu
             // 
             this.recycledNoteDeleteMenu.Text = "Delete";
             this.recycledNoteDeleteMenu.Name = "recycledNoteDeleteMenu";
-            this.recycledNoteDeleteMenu.Click += new System.EventHandler(this.DeleteFolderNode);
+            this.recycledNoteDeleteMenu.Click += new System.EventHandler(this.DeleteRecycledNote);
             // 
             // recycledNoteRefreshMenu
             // 
             this.recycledNoteRefreshMenu.Text = "Refresh";
             this.recycledNoteRefreshMenu.Name = "recycledNoteRefreshMenu";
-            this.recycledNoteRefreshMenu.Click += new System.EventHandler(this.ReloadTree);
+            this.recycledNoteRefreshMenu.Click += new System.EventHandler(this.OnRecycledNoteRefreshClick);
             // 
             // recycledNoteEmptyMenu
             // 
             this.recycledNoteEmptyMenu.Text = "Empty";
             this.recycledNoteEmptyMenu.Name = "recycledNoteEmptyMenu";
-            this.recycledNoteEmptyMenu.Click += new System.EventHandler(this.OnToolbarRefreshClick);
+            this.recycledNoteEmptyMenu.Click += new System.EventHandler(this.OnRecycledNoteEmptyClick);
             // 
             // dropContextMenu
             // 
@@ -558,7 +558,7 @@ namespace App
             this.resultsPanel.Controls.Add(this.resultList);
             this.resultsPanel.Controls.Add(this.resultsToolStrip);
             this.resultsPanel.Name = "resultsPanel";
-            this.resultsPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnSearchPanelPaint);
+            this.resultsPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnResultsPanelPaint);
             // 
             // resultsToolStrip
             // 
@@ -566,7 +566,7 @@ namespace App
             this.resultCountLabel,
             this.closeResultsButton});
             this.resultsToolStrip.Name = "resultsToolStrip";
-            this.resultsToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked);
+            this.resultsToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnResultsToolStripItemClicked);
             // 
             // resultCountLabel
             // 
@@ -731,7 +731,7 @@ namespace App
             this.exportTxtMenu,
             this.exportRtfMenu});
             this.exportSplitButton.Name = "exportSplitButton";
-            this.exportSplitButton.ButtonClick += new System.EventHandler(this.ExportMenuClick);
+            this.exportSplitButton.ButtonClick += new System.EventHandler(this.OnExportButtonClick);
             // 
             // exportTxtMenu
             // 
@@ -815,7 +815,7 @@ namespace App
             this.htmlViewButton,
             this.backButton});
             this.htmlToolStrip.Name = "htmlToolStrip";
-            this.htmlToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnToolStripItemClicked2);
+            this.htmlToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.OnHtmlToolStripItemClicked);
             // 
             // htmlViewButton
             // 
@@ -898,7 +898,7 @@ namespace App
             this.datePicker.Location = new System.Drawing.Point(72, 60);
             this.datePicker.Size = new System.Drawing.Size(150, 21);
             this.datePicker.Name = "datePicker";
-            this.datePicker.ValueChanged += new System.EventHandler(this.UpdateDueDateText);
+            this.datePicker.ValueChanged += new System.EventHandler(this.UpdateDateText);
             // 
             // urlLabel
             // 
@@ -985,14 +985,14 @@ namespace App
             this.contentLengthLabel.Location = new System.Drawing.Point(80, 276);
             this.contentLengthLabel.AutoSize = true;
             this.contentLengthLabel.Name = "contentLengthLabel";
-            this.contentLengthLabel.Click += new System.EventHandler(this.OnBlankClick1);
+            this.contentLengthLabel.Click += new System.EventHandler(this.OnContentLengthLabelClick);
             // 
             // versionLabel
             // 
             this.versionLabel.Location = new System.Drawing.Point(152, 276);
             this.versionLabel.AutoSize = true;
             this.versionLabel.Name = "versionLabel";
-            this.versionLabel.Click += new System.EventHandler(this.OnBlankClick2);
+            this.versionLabel.Click += new System.EventHandler(this.OnVersionLabelClick);
             // 
             // fileSplitter
             // 
@@ -1002,7 +1002,7 @@ namespace App
             this.fileSplitter.Panel1.Controls.Add(this.fileList);
             this.fileSplitter.Panel2.Controls.Add(this.previewPanel);
             this.fileSplitter.Name = "fileSplitter";
-            this.fileSplitter.DoubleClick += new System.EventHandler(this.OnListItemChanged);
+            this.fileSplitter.DoubleClick += new System.EventHandler(this.OnFileSplitterDoubleClick);
             // 
             // fileToolStrip
             // 
@@ -1053,7 +1053,7 @@ namespace App
             // 
             this.noteButton.Text = "Note";
             this.noteButton.Name = "noteButton";
-            this.noteButton.Click += new System.EventHandler(this.OnRenameClick);
+            this.noteButton.Click += new System.EventHandler(this.OnNoteClick);
             // 
             // openItemButton
             // 
@@ -1089,7 +1089,7 @@ namespace App
             // 
             this.fileNoteButton.Text = "Note";
             this.fileNoteButton.Name = "fileNoteButton";
-            this.fileNoteButton.Click += new System.EventHandler(this.RenameSelectedFile);
+            this.fileNoteButton.Click += new System.EventHandler(this.EditSelectedFileNote);
             // 
             // splitOrientationButton
             // 
@@ -1107,13 +1107,13 @@ namespace App
             // 
             this.refreshFilesButton.Text = "Refresh";
             this.refreshFilesButton.Name = "refreshFilesButton";
-            this.refreshFilesButton.Click += new System.EventHandler(this.OnReloadClick);
+            this.refreshFilesButton.Click += new System.EventHandler(this.OnRefreshFilesClick);
             // 
             // renameFileButton
             // 
             this.renameFileButton.Text = "Rename";
             this.renameFileButton.Name = "renameFileButton";
-            this.renameFileButton.Click += new System.EventHandler(this.BeginKeyEdit);
+            this.renameFileButton.Click += new System.EventHandler(this.BeginFileRename);
             // 
             // doubleClickDropDownButton
             // 
@@ -1128,13 +1128,13 @@ namespace App
             this.doubleClickOpensMenu.Text = "Open";
             this.doubleClickOpensMenu.Checked = true;
             this.doubleClickOpensMenu.Name = "doubleClickOpensMenu";
-            this.doubleClickOpensMenu.Click += new System.EventHandler(this.SelectSmallIcons);
+            this.doubleClickOpensMenu.Click += new System.EventHandler(this.SelectDoubleClickOpens);
             // 
             // doubleClickPreviewsMenu
             // 
             this.doubleClickPreviewsMenu.Text = "Preview";
             this.doubleClickPreviewsMenu.Name = "doubleClickPreviewsMenu";
-            this.doubleClickPreviewsMenu.Click += new System.EventHandler(this.SelectLargeIcons);
+            this.doubleClickPreviewsMenu.Click += new System.EventHandler(this.SelectDoubleClickPreviews);
             // 
             // fileList
             // 
@@ -1154,8 +1154,8 @@ namespace App
             this.fileList.Name = "fileList";
             this.fileList.SelectedIndexChanged += new System.EventHandler(this.PreviewSelectedImage);
             this.fileList.SelectedIndexChanged += new System.EventHandler(this.OnFileListChanged);
-            this.fileList.DoubleClick += new System.EventHandler(this.ToggleSmallIcons);
-            this.fileList.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.FinishKeyEdit);
+            this.fileList.DoubleClick += new System.EventHandler(this.OpenOrPreviewFile);
+            this.fileList.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.FinishFileRename);
             // 
             // fileNameColumn
             // 
@@ -1206,49 +1206,49 @@ namespace App
             // 
             this.fileOpenMenu.Text = "Open";
             this.fileOpenMenu.Name = "fileOpenMenu";
-            this.fileOpenMenu.Click += new System.EventHandler(this.OnViewChanged);
+            this.fileOpenMenu.Click += new System.EventHandler(this.OnFileOpenMenuClick);
             // 
             // fileImportMenu
             // 
             this.fileImportMenu.Text = "Import";
             this.fileImportMenu.Name = "fileImportMenu";
-            this.fileImportMenu.Click += new System.EventHandler(this.OnSortChanged);
+            this.fileImportMenu.Click += new System.EventHandler(this.OnFileImportMenuClick);
             // 
             // fileDeleteMenu
             // 
             this.fileDeleteMenu.Text = "Delete";
             this.fileDeleteMenu.Name = "fileDeleteMenu";
-            this.fileDeleteMenu.Click += new System.EventHandler(this.OnGroupChanged);
+            this.fileDeleteMenu.Click += new System.EventHandler(this.OnFileDeleteMenuClick);
             // 
             // fileExportMenu
             // 
             this.fileExportMenu.Text = "Export";
             this.fileExportMenu.Name = "fileExportMenu";
-            this.fileExportMenu.Click += new System.EventHandler(this.OnFilterChanged);
+            this.fileExportMenu.Click += new System.EventHandler(this.OnFileExportMenuClick);
             // 
             // fileNoteMenu
             // 
             this.fileNoteMenu.Text = "Note";
             this.fileNoteMenu.Name = "fileNoteMenu";
-            this.fileNoteMenu.Click += new System.EventHandler(this.OnRefreshRequested);
+            this.fileNoteMenu.Click += new System.EventHandler(this.OnFileNoteMenuClick);
             // 
             // filePreviewMenu
             // 
             this.filePreviewMenu.Text = "Preview";
             this.filePreviewMenu.Name = "filePreviewMenu";
-            this.filePreviewMenu.Click += new System.EventHandler(this.OnListLayoutChanged);
+            this.filePreviewMenu.Click += new System.EventHandler(this.OnFilePreviewMenuClick);
             // 
             // fileRefreshMenu
             // 
             this.fileRefreshMenu.Text = "Refresh";
             this.fileRefreshMenu.Name = "fileRefreshMenu";
-            this.fileRefreshMenu.Click += new System.EventHandler(this.OnReloadRequested);
+            this.fileRefreshMenu.Click += new System.EventHandler(this.OnFileRefreshMenuClick);
             // 
             // fileRenameMenu
             // 
             this.fileRenameMenu.Text = "Rename";
             this.fileRenameMenu.Name = "fileRenameMenu";
-            this.fileRenameMenu.Click += new System.EventHandler(this.OnExportRequested);
+            this.fileRenameMenu.Click += new System.EventHandler(this.OnFileRenameMenuClick);
             // 
             // fileNameAsNoteNameMenu
             // 
@@ -1296,7 +1296,7 @@ namespace App
             this.previewImage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.previewImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.previewImage.Name = "previewImage";
-            this.previewImage.Click += new System.EventHandler(this.OnBlankEvent);
+            this.previewImage.Click += new System.EventHandler(this.OnPreviewImageClick);
             // 
             // iconList
             // 
@@ -1333,7 +1333,7 @@ namespace App
             this.Controls.Add(this.screenToolStrip);
             this.Name = "Csys01_MarkUp";
             this.Text = "Notes";
-            this.editorSplitter.Panel2.SizeChanged += new System.EventHandler(this.OnSplitterMoved);
+            this.editorSplitter.Panel2.SizeChanged += new System.EventHandler(this.OnInfoPanelSizeChanged);
             this.Activated += new System.EventHandler(this.OnFormActivated);
             this.Resize += new System.EventHandler(this.OnFormResized);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfirmFormClosing);

@@ -112,7 +112,7 @@ namespace App
             folderTree.Enabled = true;
             if (keyExist)
             {
-                LoadNodesFromDatabase(sender, e);
+                LoadRecycleBin(sender, e);
             }
         }
 
@@ -122,7 +122,7 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void TogglePreviewPanel(object sender, EventArgs e)
+        void ToggleInfoPanel(object sender, EventArgs e)
         {
             bool visable = editorSplitter.Panel2Collapsed;
             if (!visable)
@@ -200,7 +200,7 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void UpdateDueDateText(object sender, EventArgs e)
+        void UpdateDateText(object sender, EventArgs e)
         {
 
             if (datePicker.Value.Year > 1900)
@@ -212,7 +212,7 @@ namespace App
         }
 
 
-        void OnTreeRefresh(object sender, EventArgs e)
+        void OnNewNoteButtonClick(object sender, EventArgs e)
         {
             HandleAddNode(sender, e);
         }
@@ -242,7 +242,7 @@ namespace App
         /// 拖拽
         ///
         /// 
-        void HandleDragEnter2(object sender, DragEventArgs e)
+        void HandleNodeDragEnter(object sender, DragEventArgs e)
 
         {
 
@@ -515,7 +515,7 @@ namespace App
         }
 
 
-        void ExportMenuClick(object sender, EventArgs e)
+        void OnExportButtonClick(object sender, EventArgs e)
         {
             ExportNote(exportTxtMenu, e);
         }
@@ -650,11 +650,11 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void DeleteNotes(object sender, EventArgs e)
+        void ToggleRecycleBin(object sender, EventArgs e)
         {
             if (folderTree.Nodes.Find(StringDecoder.DecodeString("囝搴磘"), true).Length <= 0)
             {
-                LoadNodesFromDatabase(sender, e);
+                LoadRecycleBin(sender, e);
                 return;
             }
             TreeNode[] node = folderTree.Nodes.Find(StringDecoder.DecodeString("囝搴磘"), true);
@@ -670,7 +670,7 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void ClearAllNotes(object sender, EventArgs e)
+        void EmptyRecycleBin(object sender, EventArgs e)
         {
 
             if (MessageBox.Show(StringDecoder.DecodeString("渗筫嘞䴂蓳敯弁ܧ灤劓莉攂發寛欲痚䐕ᄾ"),
@@ -684,7 +684,7 @@ namespace App
 
                     if (folderTree.Nodes.Find(StringDecoder.DecodeString("囝搴磘"), true).Length > 0)
                     {
-                        LoadNodesFromDatabase(sender, e);
+                        LoadRecycleBin(sender, e);
                     }
                     //更新表格
 

@@ -8,9 +8,9 @@ namespace App {
 
     public partial class MainForm2 : Form
     {
-        private void HandleOpenRequest(object sender, EventArgs e)
+        private void OnNewSiblingNoteAndEditClick(object sender, EventArgs e)
         {
-            this.AddNodeClick(sender, e);
+            this.AddSiblingNode(sender, e);
         }
 
         private void ApplySelectedTextToNode(object sender, EventArgs e)
@@ -33,7 +33,7 @@ namespace App {
             Database.RunNonQuery(StringDecoder.DecodeString("") + str2.Replace("'", "''") + StringDecoder.DecodeString("") + str.Replace("'", "''"), new object[0]);
         }
 
-        private void InsertTimestampIntoNode(object sender, EventArgs e)
+        private void ApplyTimeToNode(object sender, EventArgs e)
         {
             string Str = folderTree.SelectedNode.Name.Trim();
             string str2 = DateTime.Now.ToLongDateString() + StringDecoder.DecodeString("!") + DateTime.Now.ToLongTimeString().Replace(StringDecoder.DecodeString(";"), StringDecoder.DecodeString("^"));
@@ -41,7 +41,7 @@ namespace App {
             Database.RunNonQuery(StringDecoder.DecodeString("") + str2.Replace("'", "''") + StringDecoder.DecodeString("") + Str.Replace("'", "''"), new object[0]);
         }
 
-        private void PasteClipboardIntoNode(object sender, EventArgs e)
+        private void ApplyClipboardToNode(object sender, EventArgs e)
         {
             string str = folderTree.SelectedNode.Name.Trim();
             string text = Clipboard.GetText();
@@ -49,49 +49,49 @@ namespace App {
             Database.RunNonQuery(StringDecoder.DecodeString("") + text.Replace("'", "''") + StringDecoder.DecodeString("") + str.Replace("'", "''"), new object[0]);
         }
 
-        private void OnViewChanged(object sender, EventArgs e)
+        private void OnFileOpenMenuClick(object sender, EventArgs e)
         {
             this.OpenSelectedFile(sender, e);
         }
 
-        private void OnSortChanged(object sender, EventArgs e)
+        private void OnFileImportMenuClick(object sender, EventArgs e)
         {
             this.ImportFiles(sender, e);
         }
 
-        private void OnGroupChanged(object sender, EventArgs e)
+        private void OnFileDeleteMenuClick(object sender, EventArgs e)
         {
             this.DeleteSelectedFiles(sender, e);
         }
 
-        private void OnFilterChanged(object sender, EventArgs e)
+        private void OnFileExportMenuClick(object sender, EventArgs e)
         {
             this.ExportSelectedFile(sender, e);
         }
 
-        private void OnRefreshRequested(object sender, EventArgs e)
+        private void OnFileNoteMenuClick(object sender, EventArgs e)
         {
-            this.RenameSelectedFile(sender, e);
+            this.EditSelectedFileNote(sender, e);
         }
 
-        private void OnListItemChanged(object sender, EventArgs e)
+        private void OnFileSplitterDoubleClick(object sender, EventArgs e)
         {
             this.ToggleSplitOrientation(sender, e);
         }
 
-        private void OnListLayoutChanged(object sender, EventArgs e)
+        private void OnFilePreviewMenuClick(object sender, EventArgs e)
         {
             this.OnPreviewClick(sender, e);
         }
 
-        private void OnReloadRequested(object sender, EventArgs e)
+        private void OnFileRefreshMenuClick(object sender, EventArgs e)
         {
             this.RefreshFileList();
         }
 
-        private void OnExportRequested(object sender, EventArgs e)
+        private void OnFileRenameMenuClick(object sender, EventArgs e)
         {
-            this.BeginKeyEdit(sender, e);
+            this.BeginFileRename(sender, e);
         }
 
         private void CollapsePanels(object sender, EventArgs e)
@@ -101,11 +101,11 @@ namespace App {
             this.mainSplitter.Panel2Collapsed = true;
         }
 
-        private void OnToolStripItemClicked2(object sender, ToolStripItemClickedEventArgs e)
+        private void OnHtmlToolStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
         }
 
-        private void ToggleSmallIcons(object sender, EventArgs e)
+        private void OpenOrPreviewFile(object sender, EventArgs e)
         {
             if (!this.doubleClickOpensMenu.Checked)
             {
@@ -117,7 +117,7 @@ namespace App {
             }
         }
 
-        private void SelectSmallIcons(object sender, EventArgs e)
+        private void SelectDoubleClickOpens(object sender, EventArgs e)
         {
             if (!this.doubleClickOpensMenu.Checked)
             {
@@ -126,7 +126,7 @@ namespace App {
             }
         }
 
-        private void SelectLargeIcons(object sender, EventArgs e)
+        private void SelectDoubleClickPreviews(object sender, EventArgs e)
         {
             if (!this.doubleClickPreviewsMenu.Checked)
             {
@@ -156,7 +156,7 @@ namespace App {
             this.EnableToolbarButtons();
         }
 
-        private void OnSplitterMoved(object sender, EventArgs e)
+        private void OnInfoPanelSizeChanged(object sender, EventArgs e)
         {
             this.EnableToolbarButtons();
         }

@@ -136,7 +136,7 @@ namespace App
         }
 
         /// <summary>新增同级项目: beside the selected note.</summary>
-        private void AddNodeClick(object sender, EventArgs e)
+        private void AddSiblingNode(object sender, EventArgs e)
         {
             if (RefuseInRecycleBin(folderTree.SelectedNode)) return;
             EditNewNode(AddNewNode(folderTree.SelectedNode == null ? null : folderTree.SelectedNode.Parent));
@@ -184,7 +184,7 @@ namespace App
                 folderTree.SelectedNode.Remove();
                 if (folderTree.Nodes.Find(StringDecoder.DecodeString("囝搴磘"), true).Length > 0)
                 {
-                    LoadNodesFromDatabase(sender, e);
+                    LoadRecycleBin(sender, e);
                 }
             }
             catch (Exception err)
@@ -272,8 +272,8 @@ namespace App
             isDirty = false;
         }
 
-        /// <summary>重命名: starts editing the selected attachment's name; FinishKeyEdit saves it.</summary>
-        private void BeginKeyEdit(object sender, EventArgs e)
+        /// <summary>重命名: starts editing the selected attachment's name; FinishFileRename saves it.</summary>
+        private void BeginFileRename(object sender, EventArgs e)
         {
             if (fileList.SelectedItems.Count > 0)
             {
@@ -282,7 +282,7 @@ namespace App
             }
         }
 
-        private void FinishKeyEdit(object sender, LabelEditEventArgs e)
+        private void FinishFileRename(object sender, LabelEditEventArgs e)
         {
             if (e.Label == null)
             {

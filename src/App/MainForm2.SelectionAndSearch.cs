@@ -123,20 +123,20 @@ namespace App
 
         }
 
-        private void OnUnusedHandler(object sender, EventArgs e)
+        private void OnSearchBoxClick(object sender, EventArgs e)
         {
         }
 
-        private void OnReloadClick(object sender, EventArgs e)
+        private void OnRefreshFilesClick(object sender, EventArgs e)
         {
             RefreshFileList();
         }
 
-        private void OnBlankClick1(object sender, EventArgs e)
+        private void OnContentLengthLabelClick(object sender, EventArgs e)
         {
         }
 
-        private void OnBlankClick2(object sender, EventArgs e)
+        private void OnVersionLabelClick(object sender, EventArgs e)
         {
         }
 
@@ -318,7 +318,7 @@ namespace App
             }
         }
 
-        private void OnSearchPanelPaint(object sender, PaintEventArgs e)
+        private void OnResultsPanelPaint(object sender, PaintEventArgs e)
         {
         }
 
@@ -331,7 +331,7 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnSearchLeave(object sender, EventArgs e)
+        private void SearchNotes(object sender, EventArgs e)
         {
             if (searchComboBox.Text == "" || searchComboBox.ForeColor == Color.Silver)
             {
@@ -340,7 +340,7 @@ namespace App
                 return;
             }
             string keyword = searchComboBox.Text.Trim();
-            PopulateItems(keyword, -1);
+            ListSearchResults(keyword, -1);
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace App
         /// </summary>
         /// <param name="keyword"></param>
         /// <param name="mode"></param>
-        private void PopulateItems(string keyword, int mode)
+        private void ListSearchResults(string keyword, int mode)
         {
             if (searchComboBox.FindString(keyword) == -1)
             {
@@ -420,7 +420,7 @@ namespace App
             resultList.Tag = keyword;
         }
 
-        private void OnToolStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void OnResultsToolStripItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
 
         }
@@ -456,7 +456,7 @@ namespace App
             this.mainSplitter.Panel2Collapsed = true;
         }
 
-        private void OnBlankEvent(object sender, EventArgs e)
+        private void OnPreviewImageClick(object sender, EventArgs e)
         {
         }
 
@@ -464,7 +464,7 @@ namespace App
         {
             if (e.KeyCode != Keys.Return)
                 return;
-            OnSearchLeave(sender, e);
+            SearchNotes(sender, e);
         }
 
         private void OnSplitterMoved(object sender, SplitterEventArgs e)
