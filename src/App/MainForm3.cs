@@ -40,7 +40,7 @@ namespace App
         private ToolStripMenuItem mainFormMenuItem;
         private ToolStripMenuItem modelMenuItem;
         private ToolStripMenuItem mainForm5MenuItem;
-        private ToolStripSplitButton toolStripSplitButton1;
+        private ToolStripSplitButton openSplitButton;
         private ToolStripButton saveButton;
         private ToolStripMenuItem saveAsMenuItem;
         private ToolStripMenuItem openMenuItem;
@@ -57,7 +57,7 @@ namespace App
         {
             MainForm3.SetCurrentFile(Application.StartupPath + "" + "Data/Knowledge.sepj");
             this.InitializeComponent(); ;
-            this.text();
+            this.InitializeDatabase();
 
             this.WindowTitle = this.Text.Trim(); 
 
@@ -67,11 +67,11 @@ namespace App
 
         #region shuju panduan
  
-        public static void SetCurrentFile(string way)
+        public static void SetCurrentFile(string path)
         {
             try
             {
-                currentFilePath = "" + way;
+                currentFilePath = "" + path;
                 currentFilePath = currentFilePath + "";
             }
             catch
@@ -86,7 +86,7 @@ namespace App
         #region 自设写数据库
 
 
-        private void text()
+        private void InitializeDatabase()
         {
             object value = Database.RunScalar("", new object[0]);
             if (value == DBNull.Value || value == null)
@@ -102,11 +102,11 @@ namespace App
 
         #region 自设事件
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void exitMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
-        private void 教程ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void aboutMenuItem_Click(object sender, EventArgs e)
         {
             AboutDialog form = new AboutDialog();
             form.Owner = this;
@@ -197,9 +197,9 @@ namespace App
             MessageBox.Show("" + target);
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void exitButton_Click(object sender, EventArgs e)
         {
-            toolStripMenuItem1_Click(sender, e);
+            exitMenuItem_Click(sender, e);
         }
 
         private void MainForm3_FormClosing(object sender, FormClosingEventArgs e)
@@ -211,7 +211,7 @@ namespace App
             }
         }
 
-        private void 添加子词库ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void sizeReportMenuItem_Click(object sender, EventArgs e)
         {
             SizeReportDialog form = new SizeReportDialog();
             form.WindowState = FormWindowState.Normal;
@@ -219,7 +219,7 @@ namespace App
             form.Dispose();
         }
 
-        private void CSV04_StudyPro_Click(object sender, EventArgs e)
+        private void imageViewButton_Click(object sender, EventArgs e)
         {
             ImageViewForm form = new ImageViewForm();
           
@@ -309,7 +309,7 @@ namespace App
 
         #region 打开词库
 
-        private void toolStripSplitButton1_ButtonClick(object sender, EventArgs e)
+        private void openSplitButton_ButtonClick(object sender, EventArgs e)
         {
             OpenFileDialog openf = new OpenFileDialog();
             openf.CheckFileExists = true;
@@ -320,19 +320,19 @@ namespace App
             if (openf.ShowDialog() == DialogResult.Cancel) return;
 
 
-            bool anew = false;
+            bool listed = false;
 
-            foreach (ToolStripItem item in toolStripSplitButton1.DropDownItems)
+            foreach (ToolStripItem item in openSplitButton.DropDownItems)
             {
                 if (item.Text == openf.FileName)
                 {
-                    anew = true;
+                    listed = true;
                 }
             }
 
-            if (!anew)
+            if (!listed)
             {
-                toolStripSplitButton1.DropDownItems.Add(openf.FileName, null, ToolStripItem_Click);
+                openSplitButton.DropDownItems.Add(openf.FileName, null, recentFileItem_Click);
             }
 
             SetCurrentFile(openf.FileName);
@@ -340,10 +340,10 @@ namespace App
 
         }
 
-        private void ToolStripItem_Click(object sender, EventArgs e)
+        private void recentFileItem_Click(object sender, EventArgs e)
         {
-            ToolStripItem uc = (ToolStripItem)sender;
-            SetCurrentFile(uc.Text);
+            ToolStripItem item = (ToolStripItem)sender;
+            SetCurrentFile(item.Text);
             Csys01_MarkUp_Click(sender, e);
         }
 
@@ -363,9 +363,9 @@ namespace App
 
                 Open_MarkUp(sender, e);
             }
-            catch (InvalidOperationException do01)
+            catch (InvalidOperationException ex)
             {
-                MessageBox.Show(do01.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -387,11 +387,11 @@ namespace App
         }
 
         #endregion
-        private void setTextBox1_MouseDown(object sender, MouseEventArgs e)
+        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
         }
-        private void toolStripMenuItem9_Click(object sender, EventArgs e)
+        private void saveButton_Click(object sender, EventArgs e)
         {
 
             SaveFileDialog dlg = new SaveFileDialog();
@@ -448,14 +448,14 @@ namespace App
             }
 
         }
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void saveAsMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripMenuItem9_Click(sender, e);
+            saveButton_Click(sender, e);
         }
         #region 参数生成页外置器
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void openMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripSplitButton1_ButtonClick(sender, e);
+            openSplitButton_ButtonClick(sender, e);
 
         }
 
@@ -466,7 +466,7 @@ namespace App
         #region 单击调用
 
        
-        private void toolStripButton10_Click(object sender, EventArgs e)
+        private void sendEmailMenuItem_Click(object sender, EventArgs e)
         {
             SendEmail dlg = new SendEmail();
 
@@ -481,17 +481,17 @@ namespace App
 
         }
 
-        private void toolStripMenuItem26_Click(object sender, EventArgs e)
+        private void statusEmailMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripButton10_Click(sender, e);
+            sendEmailMenuItem_Click(sender, e);
         }
 
 
         #endregion 单击调用
-        private void toolStripSplitButton1_Click(object sender, EventArgs e)
+        private void feedbackButton_Click(object sender, EventArgs e)
         {
 
-            toolStripButton10_Click(sender, e);
+            sendEmailMenuItem_Click(sender, e);
         }
 
         private void helpMenuItem_Click(object sender, EventArgs e)
@@ -506,14 +506,14 @@ namespace App
         {
         }
 
-        private void toolStripMenuItem10_Click(object sender, EventArgs e)
+        private void mainFormMenuItem_Click(object sender, EventArgs e)
         {
             MainForm form = new MainForm();
             form.ShowDialog();
             form.Dispose();
         }
 
-        private void toolStripMenuItem11_Click(object sender, EventArgs e)
+        private void mainForm5MenuItem_Click(object sender, EventArgs e)
         {
             MainForm5 form = new MainForm5();
             form.ShowDialog(); ;
@@ -563,7 +563,7 @@ namespace App
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.saveButton = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
+            this.openSplitButton = new System.Windows.Forms.ToolStripSplitButton();
             this.feedbackButton = new System.Windows.Forms.ToolStripButton();
             this.exitButton = new System.Windows.Forms.ToolStripButton();
             this.imageViewButton = new System.Windows.Forms.ToolStripButton();
@@ -616,7 +616,7 @@ namespace App
             this.saveAsMenuItem.Name = "saveAsMenuItem";
             this.saveAsMenuItem.Size = new System.Drawing.Size(152, 22);
             this.saveAsMenuItem.Text = StringDecoder.DecodeString("斴忹枅䷷");
-            this.saveAsMenuItem.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.saveAsMenuItem.Click += new System.EventHandler(this.saveAsMenuItem_Click);
             // 
             // openMenuItem
             // 
@@ -624,7 +624,7 @@ namespace App
             this.openMenuItem.Name = "openMenuItem";
             this.openMenuItem.Size = new System.Drawing.Size(118, 22);
             this.openMenuItem.Text = StringDecoder.DecodeString("扗布枅䷷");
-            this.openMenuItem.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.openMenuItem.Click += new System.EventHandler(this.openMenuItem_Click);
             // 
             // markUpMenuItem
             // 
@@ -646,7 +646,7 @@ namespace App
             this.exitMenuItem.Name = "exitMenuItem";
             this.exitMenuItem.Size = new System.Drawing.Size(118, 22);
             this.exitMenuItem.Text = "";
-            this.exitMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
             // 
             // modelMenuItem
             // 
@@ -661,7 +661,7 @@ namespace App
             this.mainForm5MenuItem.Name = "mainForm5MenuItem";
             this.mainForm5MenuItem.Size = new System.Drawing.Size(154, 22);
             this.mainForm5MenuItem.Text = StringDecoder.DecodeString("挎搰蟊曡挜圄空");
-            this.mainForm5MenuItem.Click += new System.EventHandler(this.toolStripMenuItem11_Click);
+            this.mainForm5MenuItem.Click += new System.EventHandler(this.mainForm5MenuItem_Click);
             // 
             // toolsMenuItem
             // 
@@ -682,7 +682,7 @@ namespace App
             this.sizeReportMenuItem.Name = "sizeReportMenuItem";
             this.sizeReportMenuItem.Size = new System.Drawing.Size(154, 22);
             this.sizeReportMenuItem.Text = "";
-            this.sizeReportMenuItem.Click += new System.EventHandler(this.添加子词库ToolStripMenuItem_Click);
+            this.sizeReportMenuItem.Click += new System.EventHandler(this.sizeReportMenuItem_Click);
             // 
             // backupMenuItem
             // 
@@ -703,7 +703,7 @@ namespace App
             this.mainFormMenuItem.Name = "mainFormMenuItem";
             this.mainFormMenuItem.Size = new System.Drawing.Size(154, 22);
             this.mainFormMenuItem.Text = StringDecoder.DecodeString("敷扨嘍嵲ЭԬد");
-            this.mainFormMenuItem.Click += new System.EventHandler(this.toolStripMenuItem10_Click);
+            this.mainFormMenuItem.Click += new System.EventHandler(this.mainFormMenuItem_Click);
             // 
             // mainForm4MenuItem
             // 
@@ -739,7 +739,7 @@ namespace App
             this.sendEmailMenuItem.Name = "sendEmailMenuItem";
             this.sendEmailMenuItem.Size = new System.Drawing.Size(154, 22);
             this.sendEmailMenuItem.Text = "";
-            this.sendEmailMenuItem.Click += new System.EventHandler(this.toolStripButton10_Click);
+            this.sendEmailMenuItem.Click += new System.EventHandler(this.sendEmailMenuItem_Click);
             // 
             // aboutMenuItem
             // 
@@ -747,13 +747,13 @@ namespace App
             this.aboutMenuItem.Name = "aboutMenuItem";
             this.aboutMenuItem.Size = new System.Drawing.Size(154, 22);
             this.aboutMenuItem.Text = "";
-            this.aboutMenuItem.Click += new System.EventHandler(this.教程ToolStripMenuItem1_Click);
+            this.aboutMenuItem.Click += new System.EventHandler(this.aboutMenuItem_Click);
             // 
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.saveButton,
-            this.toolStripSplitButton1,
+            this.openSplitButton,
             this.feedbackButton,
             this.exitButton,
             this.imageViewButton});
@@ -771,17 +771,17 @@ namespace App
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(49, 22);
             this.saveButton.Text = StringDecoder.DecodeString("斲忻");
-            this.saveButton.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             // 
-            // toolStripSplitButton1
+            // openSplitButton
             // 
-            this.toolStripSplitButton1.DropDownButtonWidth = 12;
-            this.toolStripSplitButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripSplitButton1.Image")));
-            this.toolStripSplitButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripSplitButton1.Name = "toolStripSplitButton1";
-            this.toolStripSplitButton1.Size = new System.Drawing.Size(62, 22);
-            this.toolStripSplitButton1.Text = StringDecoder.DecodeString("扑币");
-            this.toolStripSplitButton1.ButtonClick += new System.EventHandler(this.toolStripSplitButton1_ButtonClick);
+            this.openSplitButton.DropDownButtonWidth = 12;
+            this.openSplitButton.Image = ((System.Drawing.Image)(resources.GetObject("openSplitButton.Image")));
+            this.openSplitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.openSplitButton.Name = "openSplitButton";
+            this.openSplitButton.Size = new System.Drawing.Size(62, 22);
+            this.openSplitButton.Text = StringDecoder.DecodeString("扑币");
+            this.openSplitButton.ButtonClick += new System.EventHandler(this.openSplitButton_ButtonClick);
             // 
             // feedbackButton
             // 
@@ -791,7 +791,7 @@ namespace App
             this.feedbackButton.Size = new System.Drawing.Size(49, 22);
             this.feedbackButton.Text = StringDecoder.DecodeString("叏颉");
             this.feedbackButton.ToolTipText = StringDecoder.DecodeString("悬瞇减骉");
-            this.feedbackButton.Click += new System.EventHandler(this.toolStripSplitButton1_Click);
+            this.feedbackButton.Click += new System.EventHandler(this.feedbackButton_Click);
             // 
             // exitButton
             // 
@@ -800,7 +800,7 @@ namespace App
             this.exitButton.Name = "exitButton";
             this.exitButton.Size = new System.Drawing.Size(49, 22);
             this.exitButton.Text = StringDecoder.DecodeString("适僻");
-            this.exitButton.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.exitButton.Click += new System.EventHandler(this.exitButton_Click);
             // 
             // imageViewButton
             // 
@@ -811,7 +811,7 @@ namespace App
             this.imageViewButton.Size = new System.Drawing.Size(23, 22);
             this.imageViewButton.Text = "";
             this.imageViewButton.Visible = false;
-            this.imageViewButton.Click += new System.EventHandler(this.CSV04_StudyPro_Click);
+            this.imageViewButton.Click += new System.EventHandler(this.imageViewButton_Click);
             // 
             // notifyIcon1
             // 
@@ -822,7 +822,7 @@ namespace App
             this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
             this.notifyIcon1.Text = StringDecoder.DecodeString("丬便奢䵣婱囱");
             this.notifyIcon1.DoubleClick += new System.EventHandler(this.notifyIcon1_DoubleClick);
-            this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.setTextBox1_MouseDown);
+            this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
             // 
             // trayMenu
             // 
@@ -878,7 +878,7 @@ namespace App
             this.statusEmailMenuItem.Name = "statusEmailMenuItem";
             this.statusEmailMenuItem.Size = new System.Drawing.Size(154, 22);
             this.statusEmailMenuItem.Text = "";
-            this.statusEmailMenuItem.Click += new System.EventHandler(this.toolStripMenuItem26_Click);
+            this.statusEmailMenuItem.Click += new System.EventHandler(this.statusEmailMenuItem_Click);
             // 
             // webBrowserMenuItem
             // 
