@@ -122,13 +122,13 @@ namespace App
             {
                 this.balloonTip.ToolTipIcon = ToolTipIcon.Info;
                 this.balloonTip.ToolTipTitle = StringDecoder.DecodeString("擉也懒稻");
-                this.balloonTip.Show(StringDecoder.DecodeString("课鄁惮誇嘥鍠炇齻绯"), this.folderTree, 0x1388);
+                this.balloonTip.Show(StringDecoder.DecodeString("课鄁惮誇嘥鍠炇齻绯"), this.folderTree, 5000);
             }
             else if (this.folderTree.SelectedNode.Nodes.Count > 0)
             {
                 this.balloonTip.ToolTipIcon = ToolTipIcon.Info;
                 this.balloonTip.ToolTipTitle = StringDecoder.DecodeString("擉也懒稻");
-                this.balloonTip.Show(StringDecoder.DecodeString(""), this.folderTree, 0x1388);
+                this.balloonTip.Show(StringDecoder.DecodeString(""), this.folderTree, 5000);
             }
             else
             {
@@ -136,8 +136,7 @@ namespace App
                 {
                     return;
                 }
-                string nodeName = StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim();
-                Database.RunNonQuery(nodeName, new object[0]);
+                Database.RunNonQuery(StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim(), new object[0]);
                 Database.RunNonQuery(StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim(), new object[0]);
                 this.folderTree.SelectedNode.Remove();
             }
@@ -152,7 +151,7 @@ namespace App
             {
                 this.balloonTip.ToolTipIcon = ToolTipIcon.Info;
                 this.balloonTip.ToolTipTitle = StringDecoder.DecodeString("擉也懒稻");
-                this.balloonTip.Show(StringDecoder.DecodeString("课鄁惮誇话嚛炇齻绯"), this.folderTree, 0x1388);
+                this.balloonTip.Show(StringDecoder.DecodeString("课鄁惮誇话嚛炇齻绯"), this.folderTree, 5000);
             }
             else
             {
@@ -160,8 +159,7 @@ namespace App
                 {
                     return;
                 }
-                string nodeName = StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim();
-                Database.RunNonQuery(nodeName, new object[0]);
+                Database.RunNonQuery(StringDecoder.DecodeString("") + this.folderTree.SelectedNode.Name.Trim(), new object[0]);
                 this.RefreshNoteTree(sender, e);
                 this.LoadRecycleBin(sender, e);
             }
@@ -291,7 +289,7 @@ namespace App
                         continue;
                     }
                     FileStream output = System.IO.File.Create(targetDir + StringDecoder.DecodeString("]") + fileName);
-                    int size = 0x800;
+                    int size = 2048;
                     byte[] data = new byte[size];
                     int read = zipStream.Read(data, 0, size);
                     while (read > 0)

@@ -124,8 +124,8 @@ namespace App
         /// <param name="e"></param>
         void ToggleInfoPanel(object sender, EventArgs e)
         {
-            bool visable = editorSplitter.Panel2Collapsed;
-            if (!visable)
+            bool collapsed = editorSplitter.Panel2Collapsed;
+            if (!collapsed)
             {
                 this.editorSplitter.Panel2Collapsed = true;//false表示显示，true表示不显示
                 toggleInfoButton.Checked = true;
@@ -261,7 +261,7 @@ namespace App
             TreeNode node = (TreeNode)e.Item;
             if (node.Nodes.Count > 0)
             {
-                DialogResult rs = MessageBox.Show(RB.Strings.Strings.GetString("dragnotice"));
+                MessageBox.Show(RB.Strings.Strings.GetString("dragnotice"));
                 return;
             }
             this.DoDragDrop(e.Item, DragDropEffects.Move);
@@ -277,23 +277,23 @@ namespace App
         void HandleNodeDrop(object sender, DragEventArgs e)
         {
             //通过e获得正在拖动的对象TreeNode
-            TreeNode NewNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
-            TreeView tr = (TreeView)(sender);
-            Point treeViewPoint = tr.PointToClient(new Point(e.X, e.Y));
-            TreeNode DestinationNode = tr.GetNodeAt(treeViewPoint);
-            if (DestinationNode != null)
+            TreeNode draggedNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+            TreeView tree = (TreeView)(sender);
+            Point treeViewPoint = tree.PointToClient(new Point(e.X, e.Y));
+            TreeNode targetNode = tree.GetNodeAt(treeViewPoint);
+            if (targetNode != null)
             {
-                if (DestinationNode.Tag != null && DestinationNode.Tag.ToString() == StringDecoder.DecodeString("囝搴磘"))
+                if (targetNode.Tag != null && targetNode.Tag.ToString() == StringDecoder.DecodeString("囝搴磘"))
                 {
                     HandleDeleteNode(folderTree.SelectedNode, new EventArgs());
                 }
 
-                else if (NewNode.Name.Trim() != DestinationNode.Name.Trim())
+                else if (draggedNode.Name.Trim() != targetNode.Name.Trim())
                 {
 
                     dropTree = sender;
 
-                    dropContextMenu.Items[0].Text = StringDecoder.DecodeString("秿厫倲̡") + DestinationNode.Text;
+                    dropContextMenu.Items[0].Text = StringDecoder.DecodeString("秿厫倲̡") + targetNode.Text;
                     dropContextMenu.Tag = e;
                     dropContextMenu.Show(Cursor.Position);
 
@@ -305,9 +305,9 @@ namespace App
                 if (DialogResult.Yes == MessageBox.Show(StringDecoder.DecodeString("覉蹫䰼欼狪婖刕\uF81E"), RB.Strings.Strings.GetString("Hint"),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    folderTree.Nodes.Add((TreeNode)NewNode.Clone());
-                    Database.RunNonQuery("UPDATE news SET serialnum=null WHERE uniqueid=?", new object[] { NewNode.Name.Trim() });
-                    NewNode.Remove();
+                    folderTree.Nodes.Add((TreeNode)draggedNode.Clone());
+                    Database.RunNonQuery("UPDATE news SET serialnum=null WHERE uniqueid=?", new object[] { draggedNode.Name.Trim() });
+                    draggedNode.Remove();
                 }
             }
 
@@ -530,7 +530,7 @@ namespace App
         {
             if (noteEditor.Lines.Length <= 0)
             {
-                DialogResult rs = MessageBox.Show(StringDecoder.DecodeString("冁媺䰸祻"));
+                MessageBox.Show(StringDecoder.DecodeString("冁媺䰸祻"));
                 return;
             }
             if (folderTree.SelectedNode == null) return;
@@ -555,7 +555,7 @@ namespace App
                 writer.Close();
                 if (!File.Exists(path + StringDecoder.DecodeString("]") + folderTree.SelectedNode.Text.Trim() + StringDecoder.DecodeString("*ŷɺ͵")))
                 {
-                    DialogResult rs = MessageBox.Show(StringDecoder.DecodeString(""));
+                    MessageBox.Show(StringDecoder.DecodeString(""));
                 }
                 return;
             }

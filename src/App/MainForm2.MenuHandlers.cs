@@ -15,38 +15,37 @@ namespace App {
 
         private void ApplySelectedTextToNode(object sender, EventArgs e)
         {
-            string Str = folderTree.SelectedNode.Name.Trim();
+            string nodeId = folderTree.SelectedNode.Name.Trim();
             folderTree.SelectedNode.Text = noteEditor.SelectedText.Trim();
-            Database.RunNonQuery(StringDecoder.DecodeString("") + noteEditor.SelectedText.Trim().Replace("'", "''") + StringDecoder.DecodeString("") + Str.Replace("'", "''"), new object[0]);
+            Database.RunNonQuery(StringDecoder.DecodeString("") + noteEditor.SelectedText.Trim().Replace("'", "''") + StringDecoder.DecodeString("") + nodeId.Replace("'", "''"), new object[0]);
         }
 
         private void ApplyFileNameToNode(object sender, EventArgs e)
         {
-            string str2;
             if (fileList.SelectedItems.Count <= 0)
             {
                 return;
             }
-            string str = folderTree.SelectedNode.Name.Trim();
-            str2 = Path.GetFileNameWithoutExtension(fileList.SelectedItems[0].Text);
-            folderTree.SelectedNode.Text = str2;
-            Database.RunNonQuery(StringDecoder.DecodeString("") + str2.Replace("'", "''") + StringDecoder.DecodeString("") + str.Replace("'", "''"), new object[0]);
+            string nodeId = folderTree.SelectedNode.Name.Trim();
+            string name = Path.GetFileNameWithoutExtension(fileList.SelectedItems[0].Text);
+            folderTree.SelectedNode.Text = name;
+            Database.RunNonQuery(StringDecoder.DecodeString("") + name.Replace("'", "''") + StringDecoder.DecodeString("") + nodeId.Replace("'", "''"), new object[0]);
         }
 
         private void ApplyTimeToNode(object sender, EventArgs e)
         {
-            string Str = folderTree.SelectedNode.Name.Trim();
-            string str2 = DateTime.Now.ToLongDateString() + StringDecoder.DecodeString("!") + DateTime.Now.ToLongTimeString().Replace(StringDecoder.DecodeString(";"), StringDecoder.DecodeString("^"));
-            folderTree.SelectedNode.Text = str2;
-            Database.RunNonQuery(StringDecoder.DecodeString("") + str2.Replace("'", "''") + StringDecoder.DecodeString("") + Str.Replace("'", "''"), new object[0]);
+            string nodeId = folderTree.SelectedNode.Name.Trim();
+            string name = DateTime.Now.ToLongDateString() + StringDecoder.DecodeString("!") + DateTime.Now.ToLongTimeString().Replace(StringDecoder.DecodeString(";"), StringDecoder.DecodeString("^"));
+            folderTree.SelectedNode.Text = name;
+            Database.RunNonQuery(StringDecoder.DecodeString("") + name.Replace("'", "''") + StringDecoder.DecodeString("") + nodeId.Replace("'", "''"), new object[0]);
         }
 
         private void ApplyClipboardToNode(object sender, EventArgs e)
         {
-            string str = folderTree.SelectedNode.Name.Trim();
+            string nodeId = folderTree.SelectedNode.Name.Trim();
             string text = Clipboard.GetText();
             folderTree.SelectedNode.Text = text;
-            Database.RunNonQuery(StringDecoder.DecodeString("") + text.Replace("'", "''") + StringDecoder.DecodeString("") + str.Replace("'", "''"), new object[0]);
+            Database.RunNonQuery(StringDecoder.DecodeString("") + text.Replace("'", "''") + StringDecoder.DecodeString("") + nodeId.Replace("'", "''"), new object[0]);
         }
 
         private void OnFileOpenMenuClick(object sender, EventArgs e)

@@ -28,42 +28,40 @@ namespace App
                 return;
             }
             string id = fileList.SelectedItems[0].Tag.ToString();
-            string Ext = Database.RunScalar("select ext from course where cid=" + id, new object[0]).ToString();
+            string fileName = Database.RunScalar("select ext from course where cid=" + id, new object[0]).ToString();
             string tempFile = Microsoft.VisualBasic.FileIO.FileSystem.GetTempFileName();
-            string clwhweoir = Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(tempFile);
+            string tempDir = Microsoft.VisualBasic.FileIO.FileSystem.GetParentPath(tempFile);
             System.IO.File.Delete(tempFile);
-            if (!Microsoft.VisualBasic.FileIO.FileSystem.DirectoryExists(clwhweoir))
+            if (!Microsoft.VisualBasic.FileIO.FileSystem.DirectoryExists(tempDir))
             {
-                Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(clwhweoir);
+                Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(tempDir);
             }
             if (previewImage.Image != null)
             {
-                Image show1 = previewImage.Image;
-                show1.Dispose();
+                previewImage.Image.Dispose();
                 previewImage.Image = null;
             }
-            if (System.IO.File.Exists(clwhweoir + StringDecoder.DecodeString("]") + Ext))
-                System.IO.File.Delete(clwhweoir + StringDecoder.DecodeString("]") + Ext);  //先删掉
+            if (System.IO.File.Exists(tempDir + StringDecoder.DecodeString("]") + fileName))
+                System.IO.File.Delete(tempDir + StringDecoder.DecodeString("]") + fileName);  //先删掉
             
-            ExtractArchive(id, clwhweoir); //在写入
+            ExtractArchive(id, tempDir); //在写入
 
             //文件存在后，加载图像
-            if (System.IO.File.Exists(clwhweoir + StringDecoder.DecodeString("]") + Ext))
+            if (System.IO.File.Exists(tempDir + StringDecoder.DecodeString("]") + fileName))
             {
-                System.IO.FileInfo FI = new System.IO.FileInfo(clwhweoir + StringDecoder.DecodeString("]") + Ext);
+                System.IO.FileInfo info = new System.IO.FileInfo(tempDir + StringDecoder.DecodeString("]") + fileName);
                 
-                string[] kls = {
+                string[] imageExtensions = {
                     StringDecoder.DecodeString("IŒɆ"),
                     StringDecoder.DecodeString("Aŏɑ"),
                     StringDecoder.DecodeString("SŌɆ"),
                     StringDecoder.DecodeString("JŁɎ"),
                     StringDecoder.DecodeString("Dŋɇ") };
-                foreach (string s in kls)
+                foreach (string extension in imageExtensions)
                 {
-                    if (FI.Extension.ToUpper().IndexOf(s) != -1)
+                    if (info.Extension.ToUpper().IndexOf(extension) != -1)
                     {
-                        Image asa = new Bitmap(clwhweoir + StringDecoder.DecodeString("]") + Ext);
-                        previewImage.Image = asa;
+                        previewImage.Image = new Bitmap(tempDir + StringDecoder.DecodeString("]") + fileName);
                         break;
                     }
                 }

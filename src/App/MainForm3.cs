@@ -56,7 +56,7 @@ namespace App
         public MainForm3()
         {
             MainForm3.SetCurrentFile(Application.StartupPath + "" + "Data/Knowledge.sepj");
-            this.InitializeComponent(); ;
+            this.InitializeComponent();
             this.InitializeDatabase();
 
             this.WindowTitle = this.Text.Trim(); 
@@ -470,13 +470,13 @@ namespace App
         {
             SendEmail dlg = new SendEmail();
 
-            dlg.txtToEmail.Text = ""; ;
+            dlg.txtToEmail.Text = "";
             dlg.From = "";
             dlg.To = "";
             dlg.UserName = "";
             dlg.PassWord =  "";
             dlg.Smtp = "";
-            dlg.txtSubject.Text = StringDecoder.DecodeString("严侴奫䵬嚢焌ةܥࠧ䙹缭毁嶶廏鞉"); ;
+            dlg.txtSubject.Text = StringDecoder.DecodeString("严侴奫䵬嚢焌ةܥࠧ䙹缭毁嶶廏鞉");
             dlg.Show();
 
         }
@@ -516,7 +516,7 @@ namespace App
         private void mainForm5MenuItem_Click(object sender, EventArgs e)
         {
             MainForm5 form = new MainForm5();
-            form.ShowDialog(); ;
+            form.ShowDialog();
             form.Dispose();
         }
 

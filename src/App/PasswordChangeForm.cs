@@ -89,7 +89,7 @@ namespace App
             // 変更前パスワードがあり、一致しない場合
             if (!string.IsNullOrEmpty(StoredPassword) && textBoxOldPassword.Text != StoredPassword)
             {
-                System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show(StringDecoder.DecodeString("丆擠姀笄䨉䬃蟶\uF800"));
+                System.Windows.Forms.MessageBox.Show(StringDecoder.DecodeString("丆擠姀笄䨉䬃蟶\uF800"));
                 return;
             }
 
