@@ -52,8 +52,8 @@ namespace App
             this.labelsToolStrip = new System.Windows.Forms.ToolStrip();
             this.labelsLabel = new System.Windows.Forms.ToolStripLabel();
             this.closeLabelsButton = new System.Windows.Forms.ToolStripButton();
-            this.documentList = new System.Windows.Forms.ListView();
-            this.resultNameColumn = new System.Windows.Forms.ColumnHeader();
+            this.labelList = new System.Windows.Forms.ListView();
+            this.labelNameColumn = new System.Windows.Forms.ColumnHeader();
             this.resultsPanel = new System.Windows.Forms.Panel();
             this.resultsToolStrip = new System.Windows.Forms.ToolStrip();
             this.resultCountLabel = new System.Windows.Forms.ToolStripLabel();
@@ -217,7 +217,7 @@ namespace App
             // 
             this.closeButton.Text = "Close";
             this.closeButton.Name = "closeButton";
-            this.closeButton.Click += new System.EventHandler(this.ExitApplication);
+            this.closeButton.Click += new System.EventHandler(this.CloseNoteScreen);
             // 
             // editButton
             // 
@@ -282,7 +282,7 @@ namespace App
             this.innerSplitter.Panel2Collapsed = true;
             this.innerSplitter.Panel1.Controls.Add(this.folderTree);
             this.innerSplitter.Panel1.Controls.Add(this.noteToolStrip);
-            this.innerSplitter.Panel2.Controls.Add(this.documentList);
+            this.innerSplitter.Panel2.Controls.Add(this.labelList);
             this.innerSplitter.Panel2.Controls.Add(this.labelsToolStrip);
             this.innerSplitter.Name = "innerSplitter";
             // 
@@ -539,18 +539,18 @@ namespace App
             this.closeLabelsButton.Name = "closeLabelsButton";
             this.closeLabelsButton.Click += new System.EventHandler(this.CollapsePanels);
             // 
-            // documentList
+            // labelList
             // 
-            this.documentList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.documentList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.resultNameColumn});
-            this.documentList.View = System.Windows.Forms.View.Details;
-            this.documentList.Name = "documentList";
+            this.labelList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.labelNameColumn});
+            this.labelList.View = System.Windows.Forms.View.Details;
+            this.labelList.Name = "labelList";
             // 
-            // resultNameColumn
+            // labelNameColumn
             // 
-            this.resultNameColumn.Text = "Name";
-            this.resultNameColumn.Name = "resultNameColumn";
+            this.labelNameColumn.Text = "Name";
+            this.labelNameColumn.Name = "labelNameColumn";
             // 
             // resultsPanel
             // 

@@ -320,7 +320,7 @@ namespace App
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void ExitApplication(object sender, EventArgs e)
+        void CloseNoteScreen(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -26,7 +26,7 @@ namespace App
         private ColumnHeader addedColumn;
         private ColumnHeader typeColumn;
         /// <summary>
-        /// The ListView fields here (resultList, fileList, documentList) keep separate column sets,
+        /// The ListView fields here (resultList, fileList, labelList) keep separate column sets,
         /// so column changes in one do not carry over to the others.
         /// </summary>
         private ListView resultList;
@@ -153,8 +153,8 @@ namespace App
         private ToolStripMenuItem dropMoveHereMenu;
         private ToolStripMenuItem dropCancelMenu;
         private SplitContainer innerSplitter;
-        private ListView documentList;
-        private ColumnHeader resultNameColumn;
+        private ListView labelList;
+        private ColumnHeader labelNameColumn;
         private ToolStripButton backButton;
         private ToolStrip labelsToolStrip;
         private ToolStripButton redoButton;
